@@ -8,7 +8,6 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Linq;
 using Excel = Microsoft.Office.Interop.Excel;
-using SunnyUI;
 
 namespace SLC1_N
 {

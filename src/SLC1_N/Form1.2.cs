@@ -751,6 +751,9 @@ namespace SLC1_N
                 Marshal.ReleaseComObject(workbook);
                 Marshal.ReleaseComObject(excelApp);
 
+                Chart.Create_TrendChart(CH, LogPath);
+                Chart.Create_PieChart(CH, LogPath);
+
             }
             catch (Exception ex)
             {

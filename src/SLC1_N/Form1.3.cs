@@ -886,7 +886,7 @@ namespace SLC1_N
         private void button3_Click(object sender, EventArgs e)
         {
             this.tb_CH2Code.Text = "";
-            ch1_oldcode = "";
+            ch2_oldcode = "";
             lb_CH2MES_INstatus.Text = "##";
         }
 

@@ -6,16 +6,12 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Data.Sql;
 using EasyModbus;
-using Sunny.UI.Win32;
-using SunnyUI.weixinqiye;
 using System.Net.Http;
 using Microsoft.Win32;
 using static SLC1_N.Form1;
 using System.Net.NetworkInformation;
 using Newtonsoft.Json;
 using NetWorkHelper;
-using System.Windows.Media;
-using SunnyUI;
 using Color = System.Drawing.Color;
 using Excel = Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Interop.Excel;
@@ -73,5 +69,18 @@ namespace SLC1_N
        
         public delegate void MySignalHandler(int msg, bool mode);
 
+    }
+
+    /// <summary>
+    /// 通道状态机的状态值，取自yiqi
+    /// </summary>
+    public static class Workstation
+    {
+        public const int 启动 = (int)yiqi.start;
+        public const int 复位 = (int)yiqi.rst;
+        public const int 开始 = (int)yiqi.prepare;
+        public const int 工作 = (int)yiqi.test;
+        public const int 结束 = (int)yiqi.finish;
+        public const int 待机 = (int)yiqi.standby;
     }
 }

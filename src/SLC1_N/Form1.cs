@@ -11,10 +11,268 @@ using System.Threading;
 using System.Windows.Forms;
 using NetWorkHelper;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using C_Windows_1;
+using WindowsFormsApp1;
 namespace SLC1_N
 {
     public partial class Form1 : System.Windows.Forms.Form
     {
+        #region 字段与启动
+
+        public static Form1 f1;
+        public string User = "操作员";
+
+        public LL28Client LL28CH1client;
+        public LL28Client LL28CH2client;
+        public LL28Client LL28CH3client;
+        public LL28Client LL28CH4client;
+        public ModbusClient HCPLC_client;
+        public readonly object plcLock = new object();
+        public CancellationTokenSource cts;
+
+        public int ch1workstation = Workstation.待机;
+        public int ch2workstation = Workstation.待机;
+        public int ch3workstation = Workstation.待机;
+        public int ch4workstation = Workstation.待机;
+        public int CH1testCount;
+        public int CH2testCount;
+        public int CH3testCount;
+        public int CH4testCount;
+        public TestTime CH1TestTime;
+        public TestTime CH2TestTime;
+        public TestTime CH3TestTime;
+        public TestTime CH4TestTime;
+
+        public Production m_production = new Production();
+        public bool MESswitch;
+        public bool m_ContinueTest;
+        public int m_ContinueTestCount = 1;
+
+        public string ch1_oldcode = "";
+        public string ch2_oldcode = "";
+        public string lastCode = "";
+        public int lastUseCodebox;
+
+        public bool ch1AutoConnect;
+        public bool ch2AutoConnect;
+        public bool ch3AutoConnect;
+        public bool ch4AutoConnect;
+        public string ch1ipaddress;
+        public string ch2ipaddress;
+        public string ch3ipaddress;
+        public string ch4ipaddress;
+        public int ch1ReconnectCount;
+        public int ch2ReconnectCount;
+        public int ch3ReconnectCount;
+        public int ch4ReconnectCount;
+
+        public SaomaClient saomaClient1;
+        public SaomaClient saomaClient2;
+        public bool serialport_saoma_Enabled;
+        public bool tcpSaoma_Enabled;
+
+        [System.Runtime.InteropServices.DllImport("kernel32.dll")]
+        public static extern bool SetProcessWorkingSetSize(IntPtr proc, int min, int max);
+
+        public Form1()
+        {
+            f1 = this;
+            InitializeComponent();
+            new WindowAutoResizer(this);
+        }
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            JsonConfig config = new JsonConfig("config.json");
+            ch1ipaddress = config.GetValue("CH1_IP", "127.0.0.11");
+            ch2ipaddress = config.GetValue("CH2_IP", "127.0.0.12");
+            ch3ipaddress = config.GetValue("CH3_IP", "127.0.0.13");
+            ch4ipaddress = config.GetValue("CH4_IP", "127.0.0.14");
+            ch1AutoConnect = config.GetValue("CH1_AutoConnect", true);
+            ch2AutoConnect = config.GetValue("CH2_AutoConnect", true);
+            ch3AutoConnect = config.GetValue("CH3_AutoConnect", true);
+            ch4AutoConnect = config.GetValue("CH4_AutoConnect", true);
+            MESswitch = config.GetValue("MESswitch", false);
+            m_ContinueTest = config.GetValue("chk_ContinueTest", false);
+            m_ContinueTestCount = config.GetValue("tb_ContinueTestCount", 1);
+            tb_CH1codeLeng.Text = config.GetValue("CodeLength1", "9");
+            tb_CH2codeLeng.Text = config.GetValue("CodeLength2", "9");
+            tb_CH3codeLeng.Text = config.GetValue("CodeLength3", "9");
+            tb_CH4codeLeng.Text = config.GetValue("CodeLength4", "9");
+            filesave.Path = config.GetValue("Save_Path", "");
+            filesave.Excel = config.GetValue("Save_Excel", true);
+            filesave.TXT = config.GetValue("Save_TXT", true);
+            filesave.CSV = config.GetValue("Save_CSV", true);
+            serialport_saoma_Enabled = config.GetValue("serialport_saoma_Enabled", true);
+            tcpSaoma_Enabled = config.GetValue("tcpSaoma_Enabled", false);
+
+            //仪器
+            LL28CH1client = StartClient(ch1ipaddress);
+            LL28CH2client = StartClient(ch2ipaddress);
+            LL28CH3client = StartClient(ch3ipaddress);
+            LL28CH4client = StartClient(ch4ipaddress);
+
+            //PLC
+            HCPLC_client = new ModbusClient();
+            HCPLC_client.SerialPort = config.GetValue("PLC_PortName", "COM1");
+            HCPLC_client.Baudrate = config.GetValue("PLC_BaudRate", 9600);
+            HCPLC_client.Parity = Parity.None;
+            HCPLC_client.StopBits = StopBits.Two;
+            try
+            {
+                HCPLC_client.Connect();
+            }
+            catch (Exception ex)
+            {
+                selnoviaLog.Instance.Error("PLC连接失败:" + ex.Message);
+            }
+
+            //扫码枪
+            if (serialport_saoma_Enabled)
+            {
+                OpenSaoma(SerialPort_CH1Saoma, config, 1);
+                OpenSaoma(SerialPort_CH2Saoma, config, 2);
+                OpenSaoma(SerialPort_CH3Saoma, config, 3);
+                OpenSaoma(SerialPort_CH4Saoma, config, 4);
+            }
+            if (tcpSaoma_Enabled)
+            {
+                saomaClient1 = new SaomaClient(1, config.GetValue("Saoma_IP1", "192.168.1.45"), config.GetValue("Saoma_Port1", 51111));
+                saomaClient2 = new SaomaClient(2, config.GetValue("Saoma_IP2", "192.168.1.46"), config.GetValue("Saoma_Port2", 51111));
+                saomaClient1.codeLength = config.GetValue("CodeLength1", 9);
+                saomaClient2.codeLength = config.GetValue("CodeLength2", 9);
+                saomaClient1.DataReceived += (ch, text) => Invoke(new Action(() => TCPCode_DataReceived(ch, text)));
+                saomaClient2.DataReceived += (ch, text) => Invoke(new Action(() => TCPCode_DataReceived(ch, text)));
+            }
+
+            //状态机
+            cts = new CancellationTokenSource();
+            CancellationToken token = cts.Token;
+            new Thread(() => RunMachine(token)) { IsBackground = true }.Start();
+            new Thread(() => RunMachine2(token)) { IsBackground = true }.Start();
+            new Thread(() => RunMachine3(token)) { IsBackground = true }.Start();
+            new Thread(() => RunMachine4(token)) { IsBackground = true }.Start();
+
+            timer1.Start();
+            timer_yiqiRun.Start();
+
+            UploadProductionData(m_production.GetTotal(), m_production.GetOK(), m_production.GetNG(), m_production.GetOKRate());
+            lb_MESswitch.Text = MESswitch ? "MES在线" : "MES离线";
+            pb_MESswitch.BackColor = MESswitch ? Color.Green : Color.Red;
+        }
+
+        private LL28Client StartClient(string ip)
+        {
+            LL28Client client = new LL28Client();
+            client.Connect(ip);
+            client.Start();
+            return client;
+        }
+
+        private void OpenSaoma(SerialPort port, JsonConfig config, int CH)
+        {
+            try
+            {
+                port.PortName = config.GetValue("SerialPort_CH" + CH + "PortName", "COM2" + CH);
+                port.BaudRate = config.GetValue("SerialPort_CH" + CH + "BaudRate", 9600);
+                port.Open();
+            }
+            catch (Exception ex)
+            {
+                selnoviaLog.Instance.Error($"CH{CH}扫码枪串口打开失败:" + ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// 测试参数界面的扫码开关写PLC线圈
+        /// </summary>
+        public void Slot_PLC_WriteCoil(int coil, bool on)
+        {
+            if (HCPLC_client == null || !HCPLC_client.Connected)
+                return;
+            lock (plcLock)
+            {
+                try
+                {
+                    HCPLC_client.WriteSingleCoil(coil, on);
+                }
+                catch (Exception ex)
+                {
+                    selnoviaLog.Instance.Error($"PLC写线圈{coil}异常", ex);
+                }
+            }
+        }
+
+        private LL28Client GetClient(int CH)
+        {
+            return CH == 1 ? LL28CH1client : CH == 2 ? LL28CH2client : CH == 3 ? LL28CH3client : LL28CH4client;
+        }
+
+        private MES CreateMES()
+        {
+            JsonConfig config = new JsonConfig("config.json");
+            return new MES(config.GetValue("MES_IP", "127.0.0.1"), config.GetValue("MES_Port", "8080"));
+        }
+
+        private static RtValue MESAnswer(string answer)
+        {
+            JObject json = JObject.Parse(answer);
+            return new RtValue((string)json["result"] == "OK", (string)json["message"]);
+        }
+
+        /// <summary>
+        /// MES入站
+        /// </summary>
+        public RtValue ruzhan(int CH, string code)
+        {
+            try
+            {
+                LL28Client client = GetClient(CH);
+                MES.MES_IN_Data data = new MES.MES_IN_Data
+                {
+                    time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
+                    code = code,
+                    fulltime = (client.ArrRegister[6] / 10.0).ToString(),
+                    balantime = (client.ArrRegister[7] / 10.0).ToString(),
+                    testtime = (client.ArrRegister[8] / 10.0).ToString(),
+                    exhausttime = (client.ArrRegister[9] / 10.0).ToString()
+                };
+                return MESAnswer(CreateMES().UploadData(data));
+            }
+            catch (Exception ex)
+            {
+                selnoviaLog.Instance.Error($"CH{CH}入站异常", ex);
+                return new RtValue(false, ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// MES出站
+        /// </summary>
+        public RtValue chuzhan(int CH, string code, bool result)
+        {
+            try
+            {
+                LL28Client client = GetClient(CH);
+                MES.MES_OUT_Data data = new MES.MES_OUT_Data
+                {
+                    time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
+                    code = code,
+                    result = result ? "OK" : "NG",
+                    TestPressure = client.readFloatF2(57),
+                    LeakValue = client.readFloatF2(38)
+                };
+                return MESAnswer(CreateMES().UploadData(data));
+            }
+            catch (Exception ex)
+            {
+                selnoviaLog.Instance.Error($"CH{CH}出站异常", ex);
+                return new RtValue(false, ex.Message);
+            }
+        }
+        #endregion
+
         #region  通讯类
 
         /// <summary>
