@@ -1396,8 +1396,7 @@ namespace SLC1_N
             // 
             // Form1
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1280, 760);
             this.Controls.Add(this.panel_CH1);
             this.panel_CH1.Controls.Add(this.lb_CH1_Title);

@@ -2,6 +2,7 @@
 // the designers of Electricity, Form_SaomaSet, Form_PLCconnect and Form1, and the code of Form1 and its
 // dialogs. Each control derives from the matching Windows Forms control; the look-only properties the
 // designers set are plain stored properties.
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -98,16 +99,18 @@ namespace Sunny.UI
             base.OnItemAdded(e);
             if (e.Item is ToolStripMenuItem menu)
             {
+                menu.Click += Menu_Click;
                 menu.DropDownItemClicked += Menu_DropDownItemClicked;
             }
         }
 
-        protected override void OnItemClicked(ToolStripItemClickedEventArgs e)
+        // A top-level item with drop-down items only opens its drop-down.
+        private void Menu_Click(object sender, EventArgs e)
         {
-            base.OnItemClicked(e);
-            if (e.ClickedItem is ToolStripDropDownItem dropDown && dropDown.HasDropDownItems)
+            ToolStripMenuItem menu = (ToolStripMenuItem)sender;
+            if (menu.HasDropDownItems)
                 return;
-            MenuItemClick?.Invoke(e.ClickedItem.Text, Items.IndexOf(e.ClickedItem), 0);
+            MenuItemClick?.Invoke(menu.Text, Items.IndexOf(menu), 0);
         }
 
         private void Menu_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
