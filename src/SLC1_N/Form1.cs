@@ -94,7 +94,7 @@ namespace SLC1_N
             ch3AutoConnect = config.GetValue("CH3_AutoConnect", true);
             ch4AutoConnect = config.GetValue("CH4_AutoConnect", true);
             MESswitch = config.GetValue("MESswitch", false);
-            m_ContinueTest = config.GetValue("chk_ContinueTest", false);
+            m_ContinueTest = config.GetValue("chk_ContinueTest", true);
             m_ContinueTestCount = config.GetValue("tb_ContinueTestCount", 1);
             tb_CH1codeLeng.Text = config.GetValue("CodeLength1", "9");
             tb_CH2codeLeng.Text = config.GetValue("CodeLength2", "9");
