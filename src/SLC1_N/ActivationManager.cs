@@ -110,7 +110,8 @@ namespace SLC1_N
         public static bool IsPermanentActivation()
         {
             var (isActivated, expiryTime) = ReadActivationStatus();
-            return isActivated && expiryTime == DateTime.MaxValue;
+            // The file keeps whole seconds: DateTime.MaxValue is read back as 9999-12-31 23:59:59.
+            return isActivated && expiryTime >= DateTime.MaxValue.AddSeconds(-1);
         }
         public static void ResetActivation()
         {
