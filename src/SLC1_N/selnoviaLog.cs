@@ -69,6 +69,9 @@ namespace SLC1_N
     /// </summary>
     public class mxlLog : selnoviaLog
     {
-        public new static readonly mxlLog Instance = (mxlLog)selnoviaLog.Instance;
+        public new static mxlLog Instance
+        {
+            get { return (mxlLog)selnoviaLog.Instance; }
+        }
     }
 }
