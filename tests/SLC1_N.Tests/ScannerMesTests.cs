@@ -200,6 +200,27 @@ namespace SLC1_N.Tests
             }
         }
 
+        [Fact]
+        public void MesSettingsAreUsedByTheNextMesCall()
+        {
+            station.ClickMenu("MES设置");
+            Form settings = station.UI(() => Application.OpenForms.Cast<Form>().Single(f => f.Name == "Form_hbMESset"));
+            try
+            {
+                station.UI(() => ((TextBox)Station.Find(settings, "tb_MESPort")).Text = Station.FreePort().ToString());
+                station.AnswerMessageBox(DialogResult.OK, () => ((Button)Station.Find(settings, "bt_Save")).PerformClick());
+                Assert.False(station.Form.ruzhan(1, NewCode()).result);
+
+                station.UI(() => ((TextBox)Station.Find(settings, "tb_MESPort")).Text = station.MesPort.ToString());
+                station.AnswerMessageBox(DialogResult.OK, () => ((Button)Station.Find(settings, "bt_Save")).PerformClick());
+                Assert.True(station.Form.ruzhan(1, NewCode()).result);
+            }
+            finally
+            {
+                station.UI(() => settings.Close());
+            }
+        }
+
         private Form_SaomaSet OpenSaomaSet()
         {
             return station.UI(() =>
