@@ -330,7 +330,7 @@ namespace SLC1_N
 
                 e.Cancel = false;
                 // 退出应用程序  
-                Application.Exit();
+                Environment.Exit(0);
             }
             else
             {
