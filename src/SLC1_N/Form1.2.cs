@@ -751,8 +751,8 @@ namespace SLC1_N
                 Marshal.ReleaseComObject(workbook);
                 Marshal.ReleaseComObject(excelApp);
 
-                Chart.Create_TrendChart(CH, LogPath);
-                Chart.Create_PieChart(CH, LogPath);
+                // The charts draw text, which libgdiplus only allows from one thread: hand them to the window's thread.
+                Invoke(new Action(() => { Chart.Create_TrendChart(CH, LogPath); Chart.Create_PieChart(CH, LogPath); }));
 
             }
             catch (Exception ex)
