@@ -9,8 +9,8 @@ using System.Threading;
 namespace Devices
 {
     /// <summary>
-    /// Modbus RTU slave (id 1) on a device path, e.g. one end of a socat pty pair. Function codes 1, 3, 5, 6 and
-    /// 16 over 1000 registers and 1000 coils; every write is printed and kept. Frames with a bad CRC are ignored.
+    /// Modbus RTU slave (id 1) on a device path, e.g. one end of a socat pty pair. Function codes 5 and 6 (the
+    /// ones the station sends) over 1000 registers and 1000 coils; every write is printed and kept. Frames with a bad CRC are ignored.
     /// </summary>
     public class PlcSlave
     {
@@ -105,16 +105,8 @@ namespace Devices
             while (buffer.Count >= 2)
             {
                 byte fc = buffer[1];
-                int length;
-                if (fc == 1 || fc == 3 || fc == 5 || fc == 6)
-                    length = 8;
-                else if (fc == 16)
-                {
-                    if (buffer.Count < 7)
-                        return;
-                    length = 9 + buffer[6];
-                }
-                else
+                int length = 8;
+                if (fc != 5 && fc != 6)
                 {
                     buffer.RemoveAt(0);
                     continue;
@@ -146,35 +138,6 @@ namespace Devices
             {
                 switch (fc)
                 {
-                    case 1:
-                        {
-                            if (value < 1 || value > 2000) return Exception(fc, 3);
-                            if (start + value > Count) return Exception(fc, 2);
-                            int bytes = (value + 7) / 8;
-                            byte[] reply = new byte[3 + bytes];
-                            reply[0] = SlaveId;
-                            reply[1] = fc;
-                            reply[2] = (byte)bytes;
-                            for (int i = 0; i < value; i++)
-                                if (coils[start + i])
-                                    reply[3 + i / 8] |= (byte)(1 << (i % 8));
-                            return reply;
-                        }
-                    case 3:
-                        {
-                            if (value < 1 || value > 125) return Exception(fc, 3);
-                            if (start + value > Count) return Exception(fc, 2);
-                            byte[] reply = new byte[3 + value * 2];
-                            reply[0] = SlaveId;
-                            reply[1] = fc;
-                            reply[2] = (byte)(value * 2);
-                            for (int i = 0; i < value; i++)
-                            {
-                                reply[3 + i * 2] = (byte)(registers[start + i] >> 8);
-                                reply[4 + i * 2] = (byte)registers[start + i];
-                            }
-                            return reply;
-                        }
                     case 5:
                         {
                             if (value != 0xFF00 && value != 0) return Exception(fc, 3);
@@ -183,22 +146,11 @@ namespace Devices
                             Console.WriteLine("PLC write coil " + start + " = " + coils[start]);
                             return Echo(frame);
                         }
-                    case 6:
+                    default: // 6
                         {
                             if (start >= Count) return Exception(fc, 2);
                             registers[start] = value;
                             Console.WriteLine("PLC write register " + start + " = " + value);
-                            return Echo(frame);
-                        }
-                    default: // 16
-                        {
-                            if (value < 1 || value > 123 || frame[6] != value * 2) return Exception(fc, 3);
-                            if (start + value > Count) return Exception(fc, 2);
-                            for (int i = 0; i < value; i++)
-                            {
-                                registers[start + i] = (frame[7 + i * 2] << 8) | frame[8 + i * 2];
-                                Console.WriteLine("PLC write register " + (start + i) + " = " + registers[start + i]);
-                            }
                             return Echo(frame);
                         }
                 }

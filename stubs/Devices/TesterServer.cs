@@ -10,7 +10,7 @@ namespace Devices
 {
     /// <summary>
     /// Modbus TCP server (MBAP, unit id ignored) with 2000 holding registers and 16 coils, function codes 1, 3,
-    /// 5, 6 and 16. Writing coil 0 = true runs one test cycle, writing coil 1 = true resets.
+    /// 5 and 16. Writing coil 0 = true runs one test cycle, writing coil 1 = true resets.
     /// Floats take two registers: low word at the address, high word at the address + 1.
     /// </summary>
     public class TesterServer
@@ -357,13 +357,6 @@ namespace Devices
                                 coils[1] = false;
                                 reset = true;
                             }
-                            reply = (byte[])pdu.Clone();
-                            break;
-                        }
-                    case 6:
-                        {
-                            if (start >= RegisterCount) return Exception(fc, 2);
-                            registers[start] = value;
                             reply = (byte[])pdu.Clone();
                             break;
                         }

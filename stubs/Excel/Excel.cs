@@ -9,21 +9,17 @@ namespace Microsoft.Office.Interop.Excel
 {
     public enum XlSearchOrder
     {
-        xlByRows = 1,
-        xlByColumns = 2
+        xlByRows = 1
     }
 
     public enum XlSearchDirection
     {
-        xlNext = 1,
         xlPrevious = 2
     }
 
     public enum XlSaveAsAccessMode
     {
-        xlNoChange = 1,
-        xlShared = 2,
-        xlExclusive = 3
+        xlNoChange = 1
     }
 
     /// <summary>
@@ -115,8 +111,6 @@ namespace Microsoft.Office.Interop.Excel
         /// </summary>
         public void Save()
         {
-            if (path == null)
-                throw new IOException("The workbook has no file name: use SaveAs");
             using (var stream = new FileStream(path, FileMode.Create, FileAccess.Write))
             {
                 book.Write(stream);
@@ -124,12 +118,10 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         /// <summary>
-        /// Close(true) saves first; Close() and Close(false) discard unsaved changes.
+        /// Close() and Close(false) discard unsaved changes.
         /// </summary>
         public void Close(object SaveChanges = null)
         {
-            if (SaveChanges is bool save && save)
-                Save();
             book.Close();
         }
     }
@@ -205,7 +197,7 @@ namespace Microsoft.Office.Interop.Excel
 
         /// <summary>
         /// The cell's value: null when empty, string for text, double for a number, bool for a logical value.
-        /// Writing null or "" empties the cell, as in Excel.
+        /// The callers write text; writing null or "" empties the cell, as in Excel.
         /// </summary>
         public object Value2
         {
@@ -240,50 +232,29 @@ namespace Microsoft.Office.Interop.Excel
                 if (row == null)
                     row = sheet.CreateRow(Row - 1);
                 ICell cell = row.GetCell(Column - 1) ?? row.CreateCell(Column - 1);
-                if (value is bool b)
-                    cell.SetCellValue(b);
-                else if (value is double || value is float || value is int || value is long || value is short || value is decimal)
-                    cell.SetCellValue(System.Convert.ToDouble(value));
-                else
-                    cell.SetCellValue(value.ToString());
+                cell.SetCellValue(value.ToString());
             }
         }
 
         /// <summary>
-        /// Searches the sheet's cells for What ("*" matches any non-empty cell, other text matches a cell
-        /// whose text contains it) in SearchOrder (by rows or by columns), forwards from the first cell
-        /// or, with xlPrevious, backwards from the last. Returns the found cell, or null when none matches.
+        /// Searches the sheet's cells as the callers ask: What "*" (any non-empty cell), by rows, backwards
+        /// from the last cell (xlByRows, xlPrevious). Returns the last non-empty cell, or null when there is none.
         /// The other arguments are those of Excel's Find; the callers pass Missing and false.
         /// </summary>
         public Range Find(object What, object After, object LookIn, object LookAt, object SearchOrder,
             XlSearchDirection SearchDirection, object MatchCase, object MatchByte, object SearchFormat)
         {
-            string what = What?.ToString() ?? "";
-            bool byColumns = SearchOrder is XlSearchOrder order && order == XlSearchOrder.xlByColumns;
-            Range found = null;
-            for (int r = sheet.FirstRowNum; r <= sheet.LastRowNum; r++)
+            for (int r = sheet.LastRowNum; r >= sheet.FirstRowNum; r--)
             {
                 IRow row = sheet.GetRow(r);
-                if (row == null)
-                    continue;
-                foreach (ICell cell in row.Cells)
+                for (int c = row == null ? -1 : row.LastCellNum - 1; c >= 0; c--)
                 {
-                    var range = new Range(sheet, r + 1, cell.ColumnIndex + 1);
-                    object value = range.Value2;
-                    if (value == null || (what != "*" && !value.ToString().Contains(what)))
-                        continue;
-                    if (found == null || IsBefore(range, found, byColumns) == (SearchDirection == XlSearchDirection.xlNext))
-                        found = range;
+                    var range = new Range(sheet, r + 1, c + 1);
+                    if (range.Value2 != null)
+                        return range;
                 }
             }
-            return found;
-        }
-
-        private static bool IsBefore(Range a, Range b, bool byColumns)
-        {
-            if (byColumns)
-                return a.Column < b.Column || (a.Column == b.Column && a.Row < b.Row);
-            return a.Row < b.Row || (a.Row == b.Row && a.Column < b.Column);
+            return null;
         }
     }
 }

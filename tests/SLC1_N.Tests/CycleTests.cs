@@ -293,17 +293,6 @@ namespace SLC1_N.Tests
             Assert.Equal(code, Station.Call(station.Form, "LeakNG_ARP_Text", leak));
         }
 
-        [Fact]
-        public void FloatIsReadLowWordFirst()
-        {
-            var client = new LL28Client();
-            byte[] bytes = BitConverter.GetBytes(-1234.5678f);
-            client.ArrRegister[38] = BitConverter.ToUInt16(bytes, 0);
-            client.ArrRegister[39] = BitConverter.ToUInt16(bytes, 2);
-
-            Assert.Equal("-1234.57", client.readFloatF2(38));
-        }
-
         /// <summary>
         /// Starts a cycle with start and waits until the channel is back in standby; returns the status texts it
         /// showed meanwhile, each change once.

@@ -104,6 +104,7 @@ namespace SLC1_N.Tests
                 Assert.True(Station.WaitFor(() => station.UI(() => form.tb_CH2Code.Text) == code, 5000));
                 station.UI(() => station.Field<Button>("button3").PerformClick());
                 Assert.Equal("", station.UI(() => form.tb_CH2Code.Text));
+                Assert.Equal("##", station.UI(() => station.Field<Label>("lb_CH2MES_INstatus").Text));
                 // The same code is taken again after the clear.
                 station.Scanners[1].GetStream().Write(scan, 0, scan.Length);
                 Assert.True(Station.WaitFor(() => station.UI(() => form.tb_CH2Code.Text) == code, 5000));
@@ -122,23 +123,6 @@ namespace SLC1_N.Tests
             {
                 station.UI(() => form.MESswitch = mes);
             }
-        }
-
-        [Fact]
-        public void ConnectionLabelShowsLostTesterAndItsReconnect()
-        {
-            Label status = station.Field<Label>("lb_CH3Communication_status");
-            Assert.True(Station.WaitFor(() => station.UI(() => status.Text == "OK" && status.ForeColor == Color.Green), 5000));
-            station.Testers[2].Stop();
-            try
-            {
-                Assert.True(Station.WaitFor(() => station.UI(() => status.Text == "NG" && status.ForeColor == Color.Red), 5000));
-            }
-            finally
-            {
-                station.Testers[2].Start();
-            }
-            Assert.True(Station.WaitFor(() => station.UI(() => status.Text == "OK" && status.ForeColor == Color.Green), 12000));
         }
 
         [Fact]

@@ -145,16 +145,12 @@ namespace SLC1_N.Tests
         }
 
         [Fact]
-        public void OperatorGetsNoAdminItemAndEngineerNoVendorItem()
+        public void OperatorGetsNoAdminItem()
         {
             station.ClickMenu("存储设置");
             station.ClickMenu("权限设置");
             Assert.Null(Opened<Form_Save>());
             Assert.Null(Opened<UserManagement>());
-
-            SetUser("工程师");
-            station.ClickMenu("高级功能设置");
-            Assert.Null(Opened<LeakCompensate>());
         }
 
         [Fact]

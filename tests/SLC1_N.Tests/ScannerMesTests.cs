@@ -16,19 +16,26 @@ namespace SLC1_N.Tests
     /// SaomaClients; check-in and check-out go to the MES stand-in.
     /// </summary>
     [Collection("station")]
-    public class ScannerMesTests
+    public class ScannerMesTests : IDisposable
     {
         private readonly Station station;
+        private readonly bool mes;
 
         public ScannerMesTests(Station station)
         {
             this.station = station;
+            mes = station.Form.MESswitch;
             station.UI(() =>
             {
                 station.Form.MESswitch = true;
                 station.Form.tb_CH1codeLeng.Text = "9";
                 station.Form.tb_CH2codeLeng.Text = "9";
             });
+        }
+
+        public void Dispose()
+        {
+            station.UI(() => station.Form.MESswitch = mes);
         }
 
         private static string NewCode()
@@ -133,22 +140,6 @@ namespace SLC1_N.Tests
             Assert.True(Shows("tb_CH1Code", other));
             Scan(1, code);
             Assert.True(Shows("tb_CH1Code", code));
-        }
-
-        [Fact]
-        public void Ch2ClearButtonLetsTheSameCodeInAgain()
-        {
-            string code = NewCode();
-            Scan(2, code);
-            Assert.True(Shows("lb_CH2MES_INstatus", "PASS"));
-
-            station.UI(() => station.Field<Button>("button3").PerformClick());
-            Assert.Equal("", Text("tb_CH2Code"));
-            Assert.Equal("##", Text("lb_CH2MES_INstatus"));
-
-            Scan(2, code);
-            Assert.True(Shows("tb_CH2Code", code));
-            Assert.True(Shows("lb_CH2MES_INstatus", "PASS"));
         }
 
         [Fact]
