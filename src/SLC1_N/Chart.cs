@@ -353,8 +353,9 @@ class Chart
                     excelApp.Quit();
                     Marshal.ReleaseComObject(excelApp);
                 }
+                // No GC.WaitForPendingFinalizers here: the charts run on the window's thread, and under Mono that
+                // wait can miss its wake-up while other threads wait too, which froze the window.
                 GC.Collect();
-                GC.WaitForPendingFinalizers();
             }
             return dataTable;
         }
