@@ -76,13 +76,13 @@ namespace C_Windows_1
                 reqStream.Write(data, 0, data.Length);
                 reqStream.Close();
             }
-            HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
-            Stream stream = httpWebResponse.GetResponseStream();  //获取响应的字符串流
-            StreamReader sr = new StreamReader(stream, System.Text.Encoding.UTF8); //创建一个stream读取流
-            string html = sr.ReadToEnd();   //从头读到尾，放到字符串html
-            httpWebResponse.Close();
-            sr.Close();
-            return html;
+            using (HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse())
+            using (Stream stream = httpWebResponse.GetResponseStream())  //获取响应的字符串流
+            using (StreamReader sr = new StreamReader(stream, System.Text.Encoding.UTF8)) //创建一个stream读取流
+            {
+                string html = sr.ReadToEnd();   //从头读到尾，放到字符串html
+                return html;
+            }
         }
 
     }

@@ -87,8 +87,8 @@ class Chart
                         int chartHeight = height - 2 * chartY;
 
                         // 计算Y轴范围
-                        double maxValue = leakageValues.Max() * 1.1; // 留出10%空间
-                        double minValue = Math.Max(0, leakageValues.Min() * 0.9);
+                        double maxValue = Math.Max(leakageValues.Max() * 1.1, leakageValues.Max() * 0.9); // 留出10%空间，负值也一样
+                        double minValue = Math.Min(leakageValues.Min() * 0.9, leakageValues.Min() * 1.1);
                         if (maxValue <= minValue)
                             maxValue = minValue + 1;
 
@@ -163,10 +163,11 @@ class Chart
                         // 添加图例
                         using (Font legendFont = new Font("Arial", 10))
                         using (Brush legendBrush = new SolidBrush(Color.Black))
+                        using (Pen legendPen = new Pen(Color.Blue, 2))
                         {
                             g.DrawString("泄漏量趋势", legendFont, legendBrush,
                                         width - 150, chartY);
-                            g.DrawLine(new Pen(Color.Blue, 2), width - 170, chartY + 10,
+                            g.DrawLine(legendPen, width - 170, chartY + 10,
                                       width - 140, chartY + 10);
                             g.FillEllipse(Brushes.Red, width - 145, chartY + 6, 8, 8);
                         }

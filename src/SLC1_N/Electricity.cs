@@ -137,8 +137,8 @@ namespace SLC1_N
                     // values).
                     int[] paraRegistors =
                     {
-                            Convert.ToInt32(tb_FullTime.Text) * 10, Convert.ToInt32(tb_BalanTime.Text) * 10,Convert.ToInt32(tb_TestTime1.Text) * 10,
-                            Convert.ToInt32(tb_ExhaustTime.Text) * 10, Convert.ToInt32(tb_RelieveDelay.Text), Convert.ToInt32(tb_DelayTime1.Text), Convert.ToInt32(tb_DelayTime2.Text),
+                            Convert.ToInt32(double.Parse(tb_FullTime.Text) * 10), Convert.ToInt32(double.Parse(tb_BalanTime.Text) * 10),Convert.ToInt32(double.Parse(tb_TestTime1.Text) * 10),
+                            Convert.ToInt32(double.Parse(tb_ExhaustTime.Text) * 10), Convert.ToInt32(tb_RelieveDelay.Text), Convert.ToInt32(tb_DelayTime1.Text), Convert.ToInt32(tb_DelayTime2.Text),
                             CHKP1[0],CHKP1[1],CHKP2[0],CHKP2[1], CHKP3[0],CHKP3[1],CHKP4[0],CHKP4[1],
                             CHKP5[0],CHKP5[1],  CHKP6[0],  CHKP6[1],  CHKP7[0],  CHKP7[1],  cb_PUnit.SelectedIndex,
                             cb_LUnit.SelectedIndex
@@ -424,11 +424,17 @@ namespace SLC1_N
 
         /// <summary>
         /// All four lengths are saved and copied to Form1. Only scan clients 1 and 2 get the new
-        /// length live, and only when they exist. Convert.ToInt32 throws on non-numeric text before
-        /// anything is saved.
+        /// length live, and only when they exist. A length that is not a whole number is refused
+        /// before anything is copied or saved.
         /// </summary>
         private void uiSymbolButton1_Click(object sender, EventArgs e)
         {
+            if (!int.TryParse(tb_code1len.Text, out _) || !int.TryParse(tb_code2len.Text, out _)
+                || !int.TryParse(tb_code3len.Text, out _) || !int.TryParse(tb_code4len.Text, out _))
+            {
+                MessageBox.Show("输入参数格式不对");
+                return;
+            }
             Form1.f1.tb_CH1codeLeng.Text = tb_code1len.Text;
             Form1.f1.tb_CH2codeLeng.Text = tb_code2len.Text;
             Form1.f1.tb_CH3codeLeng.Text = tb_code3len.Text;

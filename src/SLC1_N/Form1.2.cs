@@ -293,8 +293,9 @@ namespace SLC1_N
                             }
                             CH4testCount = 0;
                             // The barcode is cleared only after the files and factory report have
-                            // used it, since both read tb_CH4Code.Text.
-                            tb_CH4Code.Text = "";
+                            // used it, since both read tb_CH4Code.Text. This runs on the polling
+                            // thread, so the box is cleared on the window's thread.
+                            SetUITextBox(tb_CH4Code, "");
                             ch4workstation = 6;
                         }
                     }
@@ -575,6 +576,9 @@ namespace SLC1_N
         private void AddExcel(int CH, bool result, string code)
         {
             Console.WriteLine("AddExcel code: " + code);
+            Excel.Application excelApp = null;
+            Excel._Workbook workbook = null;
+            Excel._Worksheet sheet = null;
             try
             {
                 var day = DateTime.Now.ToString("yyyyMMdd");
@@ -603,8 +607,7 @@ namespace SLC1_N
                 string filename = CH.ToString() + "_" + day + ".xls";
                 LogPath += filename;
                 // 创建一个 Excel 应用程序对象
-                var excelApp = new Excel.Application();
-                Excel._Workbook workbook = null;
+                excelApp = new Excel.Application();
                 if (!File.Exists(LogPath))
                 {
                     // 文件不存在，创建新文件
@@ -613,11 +616,11 @@ namespace SLC1_N
                     string[] headerValues = new string[] { "时间", "条形码", "充气时间", "平衡时间", "检测时间", "排气时间", "充气压力上限", "充气压力下限", "平衡压差上限", "平衡压差下限", "泄漏量上限", "泄漏量下限", "测试结果", "测试压力", "微漏泄漏量" };
                     for (int i = 0; i < headerValues.Length; i++)
                         worksheet.Cells[1, i + 1] = headerValues[i];
-                    workbook.SaveAs(LogPath, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Excel.XlSaveAsAccessMode.xlNoChange, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
+                    workbook.SaveAs(LogPath, Excel.XlFileFormat.xlExcel8, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Excel.XlSaveAsAccessMode.xlNoChange, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
                     workbook.Close();
                 }
                 workbook = excelApp.Workbooks.Open(LogPath);
-                Excel._Worksheet sheet = (Excel.Worksheet)workbook.Sheets[1];
+                sheet = (Excel.Worksheet)workbook.Sheets[1];
 
                 //查找最后一行有数据的行号，从下一行插入数据
                 int rowNum = sheet.Cells.Find("*", Type.Missing, Type.Missing, Type.Missing, Excel.XlSearchOrder.xlByRows, Excel.XlSearchDirection.xlPrevious, false, Type.Missing, Type.Missing).Row;
@@ -744,12 +747,6 @@ namespace SLC1_N
                     sheet.Cells[rowNum + 1, i + 1] = value[i];
                 workbook.Save();
                 workbook.Close();
-                excelApp.Quit();
-                // Each COM object is released and the GC is forced in finally so the Excel process
-                // can exit. Objects not released keep Excel running in the background.
-                Marshal.ReleaseComObject(sheet);
-                Marshal.ReleaseComObject(workbook);
-                Marshal.ReleaseComObject(excelApp);
 
                 // The charts draw text, which libgdiplus only allows from one thread: hand them to the window's thread.
                 Invoke(new Action(() => { Chart.Create_TrendChart(CH, LogPath); Chart.Create_PieChart(CH, LogPath); }));
@@ -764,6 +761,20 @@ namespace SLC1_N
             }
             finally
             {
+                // Excel is quit, each COM object is released and the GC is forced here, on success
+                // and on failure alike, so the Excel process can exit. Objects not released keep
+                // Excel running in the background.
+                if (excelApp != null)
+                {
+                    excelApp.DisplayAlerts = false;
+                    excelApp.Quit();
+                }
+                if (sheet != null)
+                    Marshal.ReleaseComObject(sheet);
+                if (workbook != null)
+                    Marshal.ReleaseComObject(workbook);
+                if (excelApp != null)
+                    Marshal.ReleaseComObject(excelApp);
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
             }
@@ -842,16 +853,34 @@ namespace SLC1_N
                 StreamWriter write = new StreamWriter(LogPath, true, Encoding.UTF8);
                 string tm = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
                 string str1 = "";
+                // One row under the header: time, code, the four times, test pressure, leak, result.
                 if (CH == 1)
                 {
-                    str1 = lb_CH1_Result.Text + "\n";
-                    write.Write(str1);
+                    str1 = string.Join(",", tm, code, LL28CH1client.ArrRegister[6] / 10.0 + "s", LL28CH1client.ArrRegister[7] / 10.0 + "s", LL28CH1client.ArrRegister[8] / 10.0 + "s", LL28CH1client.ArrRegister[9] / 10.0 + "s",
+                        lb_CH1_TestPressure.Text + lb_CH1_PressureUnit.Text, lb_CH1_SmallLeak.Text + lb_CH1_SmallLeakUnit.Text, lb_CH1_Result.Text) + "\n";
                 }
+                else if (CH == 2)
+                {
+                    str1 = string.Join(",", tm, code, LL28CH2client.ArrRegister[6] / 10.0 + "s", LL28CH2client.ArrRegister[7] / 10.0 + "s", LL28CH2client.ArrRegister[8] / 10.0 + "s", LL28CH2client.ArrRegister[9] / 10.0 + "s",
+                        lb_CH2_TestPressure.Text + lb_CH2_PressureUnit.Text, lb_CH2_SmallLeak.Text + lb_CH2_SmallLeakUnit.Text, lb_CH2_Result.Text) + "\n";
+                }
+                else if (CH == 3)
+                {
+                    str1 = string.Join(",", tm, code, LL28CH3client.ArrRegister[6] / 10.0 + "s", LL28CH3client.ArrRegister[7] / 10.0 + "s", LL28CH3client.ArrRegister[8] / 10.0 + "s", LL28CH3client.ArrRegister[9] / 10.0 + "s",
+                        lb_CH3_TestPressure.Text + lb_CH3_PressureUnit.Text, lb_CH3_SmallLeak.Text + lb_CH3_SmallLeakUnit.Text, lb_CH3_Result.Text) + "\n";
+                }
+                else if (CH == 4)
+                {
+                    str1 = string.Join(",", tm, code, LL28CH4client.ArrRegister[6] / 10.0 + "s", LL28CH4client.ArrRegister[7] / 10.0 + "s", LL28CH4client.ArrRegister[8] / 10.0 + "s", LL28CH4client.ArrRegister[9] / 10.0 + "s",
+                        lb_CH4_TestPressure.Text + lb_CH4_PressureUnit.Text, lb_CH4_SmallLeak.Text + lb_CH4_SmallLeakUnit.Text, lb_CH4_Result.Text) + "\n";
+                }
+                write.Write(str1);
                 write.Flush();
                 write.Close();
             }
             catch (Exception ex)
             {
+                selnoviaLog.Instance.Error($"AddCSVLiXianNg写入错误 CH{CH}: {ex.Message}", ex);
             }
         }
 

@@ -122,8 +122,9 @@ namespace SLC1_N
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                selnoviaLog.Instance.Error($"AddCSV写入错误 CH{CH}: {ex.Message}", ex);
             }
         }
 

@@ -277,8 +277,8 @@ namespace SLC1_N
 
         /// <summary>
         /// Handles a scanned barcode for channel 1 or 2 and, when MES is on, checks it in. Any
-        /// other channel number does nothing. Any exception is swallowed, so a failed check-in
-        /// leaves the labels as they were set so far.
+        /// other channel number does nothing. An exception is logged and shown in the channel's
+        /// message box, and the last-code store is emptied so that the same code can be scanned again.
         /// </summary>
         private void TCPCode_DataReceived(int CH, string code)
         {
@@ -302,7 +302,7 @@ namespace SLC1_N
                         // never reset when a test finishes, so the same part scanned again will
                         // not be checked in a second time until a different code has been read.
                         if (txt == ch1_oldcode) { return; }
-                        // The code is stored before the MES call. A code whose check-in fails
+                        // The code is stored before the MES call. A code whose check-in answers NG
                         // therefore counts as already seen, and rescanning the same code will not
                         // retry it.
                         ch1_oldcode = txt; 
@@ -374,7 +374,17 @@ namespace SLC1_N
             }
             catch (Exception ex)
             {
-
+                selnoviaLog.Instance.Error($"CH{CH}条码处理异常", ex);
+                if (CH == 1)
+                {
+                    ch1_oldcode = "";
+                    SetUITextBox(tb_CH1MainMessage, "CH1 条码处理异常:" + ex.Message);
+                }
+                else if (CH == 2)
+                {
+                    ch2_oldcode = "";
+                    SetUITextBox(tb_CH2MainMessage, "CH2 条码处理异常:" + ex.Message);
+                }
             }
         }
         #endregion
@@ -840,9 +850,9 @@ namespace SLC1_N
                             // The count is reset only when a series ends, so a series broken by 复位
                             // or by an NG also starts again from zero.
                             CH1testCount = 0;
-                            // The code box is emptied, but the last-code store is not. Rescanning
-                            // the same code will not fill the box again.
-                            tb_CH1Code.Text = "";
+                            // The code box is emptied on the window's thread, but the last-code store
+                            // is not. Rescanning the same code will not fill the box again.
+                            SetUITextBox(tb_CH1Code, "");
                             ch1workstation = Workstation.待机;//判定流程完成
                         }
                         #endregion
@@ -1133,7 +1143,7 @@ namespace SLC1_N
                             }
 
                             CH2testCount = 0;
-                            tb_CH2Code.Text = "";
+                            SetUITextBox(tb_CH2Code, "");
                             ch2workstation = Workstation.待机;//判定流程完成
                         }
                         #endregion
@@ -1420,7 +1430,7 @@ namespace SLC1_N
                                 
                             }
                             CH3testCount = 0;
-                            tb_CH3Code.Text = "";
+                            SetUITextBox(tb_CH3Code, "");
                             ch3workstation = Workstation.待机;//判定流程完成
                         }
                         #endregion

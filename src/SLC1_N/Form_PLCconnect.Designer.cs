@@ -91,7 +91,7 @@ namespace SLC1_N
             }
             catch (Exception ex)
             {
-                Console.WriteLine("PLC连接异常: " + ex.Message);
+                MessageBox.Show("PLC连接异常: " + ex.Message);
             }
         }
 

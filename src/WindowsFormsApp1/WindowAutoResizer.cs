@@ -94,7 +94,11 @@ namespace WindowsFormsApp1
                     float newFontSize = float.Parse(param[4]) * heightRatio;
                     if (Math.Abs(control.Font.Size - newFontSize) > float.Epsilon)
                     {
-                        control.Font = new Font(control.Font.Name, newFontSize, control.Font.Style);
+                        Font oldFont = control.Font;
+                        control.Font = new Font(oldFont.Name, newFontSize, oldFont.Style);
+                        // 继承自父控件的字体仍在使用，只释放本控件上次缩放时创建的字体
+                        if (oldFont != container.Font)
+                            oldFont.Dispose();
                     }
 
                     if (control.HasChildren)
@@ -114,6 +118,9 @@ namespace WindowsFormsApp1
         /// </summary>
         public void RefreshTags()
         {
+            // 标签记录的是当前尺寸，基准窗体尺寸也要取当前值，否则下次缩放会重复放大
+            originalWidth = _form.Width;
+            originalHeight = _form.Height;
             SetTag(_form);
         }
 

@@ -17,6 +17,11 @@ namespace Microsoft.Office.Interop.Excel
         xlPrevious = 2
     }
 
+    public enum XlFileFormat
+    {
+        xlExcel8 = 56
+    }
+
     public enum XlSaveAsAccessMode
     {
         xlNoChange = 1
@@ -96,7 +101,8 @@ namespace Microsoft.Office.Interop.Excel
 
         /// <summary>
         /// Writes the workbook to Filename (an .xls file) and keeps that name for Save. The other
-        /// arguments are those of Excel's SaveAs; the callers pass Missing and xlNoChange.
+        /// arguments are those of Excel's SaveAs; the callers pass xlExcel8 (the .xls format, the only one
+        /// written here), Missing and xlNoChange.
         /// </summary>
         public void SaveAs(object Filename, object FileFormat, object Password, object WriteResPassword,
             object ReadOnlyRecommended, object CreateBackup, XlSaveAsAccessMode AccessMode,

@@ -227,6 +227,19 @@ namespace SLC1_N.Tests
 
             string csv = Path.Combine(station.SavePath, "在线OK", "2_" + day + ".csv");
             Assert.Equal("OK,2.20,OK", File.ReadAllLines(csv).Last(l => l != ""));
+            // A CSV file that can't be written is logged as an error.
+            string blocked = Path.Combine(station.SavePath, "在线NG", "3_" + day + ".csv");
+            Directory.CreateDirectory(blocked);
+            try
+            {
+                Station.Call(station.Form, "AddCSV", 3, false);
+                Assert.Contains(File.ReadAllLines(Path.Combine(Station.Dir, "Log", DateTime.Now.ToString("yyyy-MM-dd") + ".log")),
+                    l => l.Contains("[ERROR] AddCSV写入错误 CH3"));
+            }
+            finally
+            {
+                Directory.Delete(blocked);
+            }
 
             string xls = Path.Combine(station.SavePath, "CH2", "2_" + day + ".xls");
             Assert.True(Station.WaitFor(() => XlsRows(xls).Any(r => r[1] == "FILES0002")), "no .xls row");

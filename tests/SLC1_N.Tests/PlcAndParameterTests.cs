@@ -130,7 +130,7 @@ namespace SLC1_N.Tests
                 Get<UIComboBox>(form, "cb_MachineNum").SelectedIndex = 1;
                 string[] fields = { "tb_FullTime", "tb_BalanTime", "tb_TestTime1", "tb_ExhaustTime", "tb_DelayTime1", "tb_DelayTime2",
                     "tb_FPtoplimit", "tb_FPlowlimit", "tb_BalanPreMax", "tb_BalanPreMin", "tb_Leaktoplimit", "tb_Leaklowlimit", "tb_Evolume" };
-                string[] values = { "2", "1", "3", "1", "4", "5", "250", "150", "20", "1", "40", "0.5", "12.5" };
+                string[] values = { "2.5", "1", "3", "1", "4", "5", "250", "150", "20", "1", "40", "0.5", "12.5" };
                 for (int i = 0; i < fields.Length; i++)
                     Get<UITextBox>(form, fields[i]).Text = values[i];
                 Get<UIComboBox>(form, "cb_PUnit").SelectedIndex = 1;
@@ -141,7 +141,7 @@ namespace SLC1_N.Tests
                 Click(form, "bt_BtnUpload");
 
                 int[] r = station.Testers[1].Registers;
-                Assert.Equal(new[] { 20, 10, 30, 10, 0, 4, 5 }, r.Skip(1006).Take(7));
+                Assert.Equal(new[] { 25, 10, 30, 10, 0, 4, 5 }, r.Skip(1006).Take(7));
                 Assert.Equal(new[] { 250f, 150f, 20f, 1f, 40f, 0.5f, 12.5f }, new[] { 1013, 1015, 1017, 1019, 1021, 1023, 1025 }.Select(a => Float(r, a)));
                 Assert.Equal(new[] { 1, 2 }, r.Skip(1027).Take(2));
             }
@@ -210,6 +210,16 @@ namespace SLC1_N.Tests
                 Assert.Equal(new[] { "10", "11", "12", "13" }, station.UI(() => Enumerable.Range(1, 4).Select(ch => station.Field<UITextBox>($"tb_CH{ch}codeLeng").Text).ToArray()));
                 Assert.Equal(11, station.Form.saomaClient2.codeLength);
                 Assert.Equal("13", (string)JObject.Parse(File.ReadAllText(ConfigPath))["CodeLength4"]);
+
+                // A length that is not a number is refused before the main window or config.json gets any of them.
+                string message = station.AnswerMessageBox(DialogResult.OK, () =>
+                {
+                    Get<UITextBox>(form, "tb_code2len").Text = "abc";
+                    Get<UISymbolButton>(form, "bt_savelen").PerformClick();
+                });
+                Assert.Equal("输入参数格式不对", message);
+                Assert.Equal("11", station.Field<UITextBox>("tb_CH2codeLeng").Text);
+                Assert.Equal("11", (string)JObject.Parse(File.ReadAllText(ConfigPath))["CodeLength2"]);
             }
             finally
             {
