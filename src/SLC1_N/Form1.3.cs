@@ -21,7 +21,7 @@ namespace SLC1_N
         /// <summary>
         /// 写入数据到CSV文件
         /// </summary>
-        /// <param name="CH">测试通道1、2</param>
+        /// <param name="CH">测试通道1~4</param>
         /// <param name="IsSpot">是否抽检</param>
         private void AddCSV(int CH, bool IsSpot)
         {
@@ -104,17 +104,27 @@ namespace SLC1_N
                 }
                 using (StreamWriter writer = new StreamWriter(path, true, Encoding.UTF8))
                 {
+                    // One row under the header: time, code, the four times, test pressure, leak, result.
+                    string tm = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
                     if (CH == 1)
                     {
-                        // Only channels 1 and 2 write a data row. For any other channel the file
-                        // and header are created but no row is added.
-                        writer.Write(lb_CH1_Result.Text + "\n");
+                        writer.Write(string.Join(",", tm, tb_CH1Code.Text, LL28CH1client.ArrRegister[6] / 10.0 + "s", LL28CH1client.ArrRegister[7] / 10.0 + "s", LL28CH1client.ArrRegister[8] / 10.0 + "s", LL28CH1client.ArrRegister[9] / 10.0 + "s",
+                            lb_CH1_TestPressure.Text + lb_CH1_PressureUnit.Text, lb_CH1_SmallLeak.Text + lb_CH1_SmallLeakUnit.Text, lb_CH1_Result.Text) + "\n");
                     }
                     if (CH == 2)
                     {
-                        writer.Write(lb_CH2_Result.Text + ",");
-                        writer.Write(lb_CH2BigLeak.Text + ",");
-                        writer.Write(lb_CH2_Result.Text + "\n");
+                        writer.Write(string.Join(",", tm, tb_CH2Code.Text, LL28CH2client.ArrRegister[6] / 10.0 + "s", LL28CH2client.ArrRegister[7] / 10.0 + "s", LL28CH2client.ArrRegister[8] / 10.0 + "s", LL28CH2client.ArrRegister[9] / 10.0 + "s",
+                            lb_CH2_TestPressure.Text + lb_CH2_PressureUnit.Text, lb_CH2_SmallLeak.Text + lb_CH2_SmallLeakUnit.Text, lb_CH2_Result.Text) + "\n");
+                    }
+                    if (CH == 3)
+                    {
+                        writer.Write(string.Join(",", tm, tb_CH3Code.Text, LL28CH3client.ArrRegister[6] / 10.0 + "s", LL28CH3client.ArrRegister[7] / 10.0 + "s", LL28CH3client.ArrRegister[8] / 10.0 + "s", LL28CH3client.ArrRegister[9] / 10.0 + "s",
+                            lb_CH3_TestPressure.Text + lb_CH3_PressureUnit.Text, lb_CH3_SmallLeak.Text + lb_CH3_SmallLeakUnit.Text, lb_CH3_Result.Text) + "\n");
+                    }
+                    if (CH == 4)
+                    {
+                        writer.Write(string.Join(",", tm, tb_CH4Code.Text, LL28CH4client.ArrRegister[6] / 10.0 + "s", LL28CH4client.ArrRegister[7] / 10.0 + "s", LL28CH4client.ArrRegister[8] / 10.0 + "s", LL28CH4client.ArrRegister[9] / 10.0 + "s",
+                            lb_CH4_TestPressure.Text + lb_CH4_PressureUnit.Text, lb_CH4_SmallLeak.Text + lb_CH4_SmallLeakUnit.Text, lb_CH4_Result.Text) + "\n");
                     }
 
                     writer.Flush();

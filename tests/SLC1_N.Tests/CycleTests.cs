@@ -226,7 +226,7 @@ namespace SLC1_N.Tests
                 " 条形码 FILES0002 结果OK 充气时间0.3s 平衡时间0.3s 测试时间0.3s 排气时间0.3s 测试压力200.00Pa 泄漏量22.00Pa "));
 
             string csv = Path.Combine(station.SavePath, "在线OK", "2_" + day + ".csv");
-            Assert.Equal("OK,2.20,OK", File.ReadAllLines(csv).Last(l => l != ""));
+            Assert.EndsWith(",FILES0002,0.3s,0.3s,0.3s,0.3s,200.00Pa,22.00Pa,OK", File.ReadAllLines(csv).Last(l => l != ""));
             // A CSV file that can't be written is logged as an error.
             string blocked = Path.Combine(station.SavePath, "在线NG", "3_" + day + ".csv");
             Directory.CreateDirectory(blocked);
