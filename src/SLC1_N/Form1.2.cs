@@ -336,7 +336,7 @@ namespace SLC1_N
                 if (filesave.TXT)
                     AddTxT(CH, result, code);
                 if (filesave.CSV)
-                    AddCSV(CH, result);
+                    AddCSV(CH, result, code);
             }
             catch (Exception ex)
             {
@@ -852,28 +852,7 @@ namespace SLC1_N
 
                 StreamWriter write = new StreamWriter(LogPath, true, Encoding.UTF8);
                 string tm = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
-                string str1 = "";
-                // One row under the header: time, code, the four times, test pressure, leak, result.
-                if (CH == 1)
-                {
-                    str1 = string.Join(",", tm, code, LL28CH1client.ArrRegister[6] / 10.0 + "s", LL28CH1client.ArrRegister[7] / 10.0 + "s", LL28CH1client.ArrRegister[8] / 10.0 + "s", LL28CH1client.ArrRegister[9] / 10.0 + "s",
-                        lb_CH1_TestPressure.Text + lb_CH1_PressureUnit.Text, lb_CH1_SmallLeak.Text + lb_CH1_SmallLeakUnit.Text, lb_CH1_Result.Text) + "\n";
-                }
-                else if (CH == 2)
-                {
-                    str1 = string.Join(",", tm, code, LL28CH2client.ArrRegister[6] / 10.0 + "s", LL28CH2client.ArrRegister[7] / 10.0 + "s", LL28CH2client.ArrRegister[8] / 10.0 + "s", LL28CH2client.ArrRegister[9] / 10.0 + "s",
-                        lb_CH2_TestPressure.Text + lb_CH2_PressureUnit.Text, lb_CH2_SmallLeak.Text + lb_CH2_SmallLeakUnit.Text, lb_CH2_Result.Text) + "\n";
-                }
-                else if (CH == 3)
-                {
-                    str1 = string.Join(",", tm, code, LL28CH3client.ArrRegister[6] / 10.0 + "s", LL28CH3client.ArrRegister[7] / 10.0 + "s", LL28CH3client.ArrRegister[8] / 10.0 + "s", LL28CH3client.ArrRegister[9] / 10.0 + "s",
-                        lb_CH3_TestPressure.Text + lb_CH3_PressureUnit.Text, lb_CH3_SmallLeak.Text + lb_CH3_SmallLeakUnit.Text, lb_CH3_Result.Text) + "\n";
-                }
-                else if (CH == 4)
-                {
-                    str1 = string.Join(",", tm, code, LL28CH4client.ArrRegister[6] / 10.0 + "s", LL28CH4client.ArrRegister[7] / 10.0 + "s", LL28CH4client.ArrRegister[8] / 10.0 + "s", LL28CH4client.ArrRegister[9] / 10.0 + "s",
-                        lb_CH4_TestPressure.Text + lb_CH4_PressureUnit.Text, lb_CH4_SmallLeak.Text + lb_CH4_SmallLeakUnit.Text, lb_CH4_Result.Text) + "\n";
-                }
+                string str1 = CsvRow(CH, code);
                 write.Write(str1);
                 write.Flush();
                 write.Close();

@@ -23,7 +23,8 @@ namespace SLC1_N
         /// </summary>
         /// <param name="CH">测试通道1~4</param>
         /// <param name="IsSpot">是否抽检</param>
-        private void AddCSV(int CH, bool IsSpot)
+        /// <param name="code">条码</param>
+        private void AddCSV(int CH, bool IsSpot, string code)
         {
             try
             {
@@ -104,28 +105,7 @@ namespace SLC1_N
                 }
                 using (StreamWriter writer = new StreamWriter(path, true, Encoding.UTF8))
                 {
-                    // One row under the header: time, code, the four times, test pressure, leak, result.
-                    string tm = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
-                    if (CH == 1)
-                    {
-                        writer.Write(string.Join(",", tm, tb_CH1Code.Text, LL28CH1client.ArrRegister[6] / 10.0 + "s", LL28CH1client.ArrRegister[7] / 10.0 + "s", LL28CH1client.ArrRegister[8] / 10.0 + "s", LL28CH1client.ArrRegister[9] / 10.0 + "s",
-                            lb_CH1_TestPressure.Text + lb_CH1_PressureUnit.Text, lb_CH1_SmallLeak.Text + lb_CH1_SmallLeakUnit.Text, lb_CH1_Result.Text) + "\n");
-                    }
-                    if (CH == 2)
-                    {
-                        writer.Write(string.Join(",", tm, tb_CH2Code.Text, LL28CH2client.ArrRegister[6] / 10.0 + "s", LL28CH2client.ArrRegister[7] / 10.0 + "s", LL28CH2client.ArrRegister[8] / 10.0 + "s", LL28CH2client.ArrRegister[9] / 10.0 + "s",
-                            lb_CH2_TestPressure.Text + lb_CH2_PressureUnit.Text, lb_CH2_SmallLeak.Text + lb_CH2_SmallLeakUnit.Text, lb_CH2_Result.Text) + "\n");
-                    }
-                    if (CH == 3)
-                    {
-                        writer.Write(string.Join(",", tm, tb_CH3Code.Text, LL28CH3client.ArrRegister[6] / 10.0 + "s", LL28CH3client.ArrRegister[7] / 10.0 + "s", LL28CH3client.ArrRegister[8] / 10.0 + "s", LL28CH3client.ArrRegister[9] / 10.0 + "s",
-                            lb_CH3_TestPressure.Text + lb_CH3_PressureUnit.Text, lb_CH3_SmallLeak.Text + lb_CH3_SmallLeakUnit.Text, lb_CH3_Result.Text) + "\n");
-                    }
-                    if (CH == 4)
-                    {
-                        writer.Write(string.Join(",", tm, tb_CH4Code.Text, LL28CH4client.ArrRegister[6] / 10.0 + "s", LL28CH4client.ArrRegister[7] / 10.0 + "s", LL28CH4client.ArrRegister[8] / 10.0 + "s", LL28CH4client.ArrRegister[9] / 10.0 + "s",
-                            lb_CH4_TestPressure.Text + lb_CH4_PressureUnit.Text, lb_CH4_SmallLeak.Text + lb_CH4_SmallLeakUnit.Text, lb_CH4_Result.Text) + "\n");
-                    }
+                    writer.Write(CsvRow(CH, code));
 
                     writer.Flush();
                     writer.Close();
@@ -136,6 +116,24 @@ namespace SLC1_N
             {
                 selnoviaLog.Instance.Error($"AddCSV写入错误 CH{CH}: {ex.Message}", ex);
             }
+        }
+
+        /// <summary>
+        /// One CSV row under the header: time, code, the four times, test pressure, leak, result.
+        /// </summary>
+        private string CsvRow(int CH, string code)
+        {
+            var client = GetClient(CH);
+            Label[] labels = new[]
+            {
+                new[] { lb_CH1_TestPressure, lb_CH1_PressureUnit, lb_CH1_SmallLeak, lb_CH1_SmallLeakUnit, lb_CH1_Result },
+                new[] { lb_CH2_TestPressure, lb_CH2_PressureUnit, lb_CH2_SmallLeak, lb_CH2_SmallLeakUnit, lb_CH2_Result },
+                new[] { lb_CH3_TestPressure, lb_CH3_PressureUnit, lb_CH3_SmallLeak, lb_CH3_SmallLeakUnit, lb_CH3_Result },
+                new[] { lb_CH4_TestPressure, lb_CH4_PressureUnit, lb_CH4_SmallLeak, lb_CH4_SmallLeakUnit, lb_CH4_Result },
+            }[CH - 1];
+            return string.Join(",", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"), code,
+                client.ArrRegister[6] / 10.0 + "s", client.ArrRegister[7] / 10.0 + "s", client.ArrRegister[8] / 10.0 + "s", client.ArrRegister[9] / 10.0 + "s",
+                labels[0].Text + labels[1].Text, labels[2].Text + labels[3].Text, labels[4].Text) + "\n";
         }
 
         /// <summary>

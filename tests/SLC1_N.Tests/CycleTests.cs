@@ -232,7 +232,7 @@ namespace SLC1_N.Tests
             Directory.CreateDirectory(blocked);
             try
             {
-                Station.Call(station.Form, "AddCSV", 3, false);
+                Station.Call(station.Form, "AddCSV", 3, false, "FILES0003");
                 Assert.Contains(File.ReadAllLines(Path.Combine(Station.Dir, "Log", DateTime.Now.ToString("yyyy-MM-dd") + ".log")),
                     l => l.Contains("[ERROR] AddCSV写入错误 CH3"));
             }
