@@ -1,5 +1,5 @@
 // Stand-in for Microsoft.Office.Interop.Excel (Excel, a host program reached through COM), written from
-// the project's callers (Form1.2.cs AddExcel, Chart.cs ReadExcelData). Only the members they use exist.
+// the project's callers (Form1.Results.cs AddExcel, Chart.cs ReadExcelData). Only the members they use exist.
 // The .xls files are read and written by NPOI (HSSF), so the files are real Excel 97-2003 workbooks.
 using System.IO;
 using NPOI.HSSF.UserModel;

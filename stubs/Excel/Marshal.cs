@@ -1,4 +1,4 @@
-// Stand-in helper for the Excel stand-in, written from the project's callers (Form1.2.cs AddExcel and
+// Stand-in helper for the Excel stand-in, written from the project's callers (Form1.Results.cs AddExcel and
 // Chart.cs ReadExcelData call Marshal.ReleaseComObject on the Excel objects). Mono's
 // System.Runtime.InteropServices.Marshal.ReleaseComObject throws for any object that is not COM, and the
 // stand-in's objects are plain .NET objects. Name lookup inside namespace SLC1_N finds this class before
