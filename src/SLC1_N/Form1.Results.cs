@@ -29,31 +29,31 @@ namespace SLC1_N
     public partial class Form1 : Form
     {
         /// <summary>
-        /// This is the state machine for channel 4, run once per poll. State 0 starts a test, 1
-        /// resets, 2 prepares, 3 runs, 4 finishes, and 6 waits. Every path ends in 6 or loops back
-        /// to 0 or 2, so the next part is only picked up when coil 2 rises again.
+        /// This is the state machine for channel 4, run once per poll. 启动 starts a test, 复位
+        /// resets, 开始 prepares, 工作 runs, 结束 finishes, and 待机 waits. Every path ends in 待机 or
+        /// loops back to 启动 or 开始, so the next part is only picked up when coil 2 rises again.
         /// </summary>
         public void CH4machine()
         {
             switch (ch4workstation)
             {
-                case 0:
+                case Workstation.启动:
                     SetLabelText(lb_CH4_Status, "启动");
-                    // Coil 0 is written to start the tester. The state then goes to 2 so the
+                    // Coil 0 is written to start the tester. The state then goes to 开始 so the
                     // display is reset before coil 2 is watched.
                     LL28CH4client.writeCoil("0", true);
-                    ch4workstation = 2;
+                    ch4workstation = Workstation.开始;
                     break;
-                case 1:
+                case Workstation.复位:
                     SetProgressBar(pb_CH4progressBar, 0);
                     SetLabelText(lb_CH4_Status, "复位");
                     // The reset clears the repeat counter, so a continuous-test series starts
                     // again from zero.
                     CH4testCount=0;
                     LL28CH4client.writeCoil("1", true);
-                    ch4workstation = 6;
+                    ch4workstation = Workstation.待机;
                     break;
-                case 2:
+                case Workstation.开始:
                     CH4TestTime.startTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     SetLabelText(lb_CH4_Result, "");
                     SetLabelText(lb_CH4_Status, "准备");
@@ -62,7 +62,7 @@ namespace SLC1_N
                     // seconds before summing, so 25, 30, 50 and 15 give 2+3+5+2 = 12 s.
                     int s4 = Convert.ToInt32(LL28CH4client.ArrRegister[6] / 10.0) + Convert.ToInt32(LL28CH4client.ArrRegister[7] / 10.0) + Convert.ToInt32(LL28CH4client.ArrRegister[8] / 10.0) + Convert.ToInt32(LL28CH4client.ArrRegister[9] / 10.0);
                     SetProgressBar(pb_CH4progressBar, 0);
-                    // The bar gains 5 per pass in state 3, so (seconds + 1) * 10 leaves room for
+                    // The bar gains 5 per pass in 工作, so (seconds + 1) * 10 leaves room for
                     // about two passes per second plus one spare second. With a 12 s total the
                     // maximum is 130.
                     SetProgressBarMax(pb_CH4progressBar, (s4 + 1) * 10);
@@ -70,22 +70,22 @@ namespace SLC1_N
                     // it the channel stays in "准备" and re-reads the times each pass.
                     if (LL28CH4client.ArrCoil[2])
                     {
-                        ch4workstation = 3;
+                        ch4workstation = Workstation.工作;
                     }
                     break;
-                case 6:
+                case Workstation.待机:
                     SetLabelText(lb_CH4_Status, "待机");
                     if (LL28CH4client.ArrCoil[2])
                     {
-                        ch4workstation = 2;
+                        ch4workstation = Workstation.开始;
                     }
                     break;
-                case 3:
+                case Workstation.工作:
 
                     // Register 34 gives the current stage, from 1 to 5. Any other value leaves the
                     // stage label as it was.
-                    int zt4 = Convert.ToInt32(LL28CH4client.ArrRegister[34]);
-                    switch (zt4)
+                    int stage4 = LL28CH4client.ArrRegister[34];
+                    switch (stage4)
                     {
                         case 1:
                             SetLabelText(lb_CH4_Status, "准备");
@@ -104,9 +104,9 @@ namespace SLC1_N
                             break;
                     }
 
-                    int pUnit4 = Convert.ToInt32(LL28CH4client.ArrRegister[27]);
+                    int pUnit4 = LL28CH4client.ArrRegister[27];
                     SetPUnit(4, pUnit4);
-                    int leakUnit4 = Convert.ToInt32(LL28CH4client.ArrRegister[28]);
+                    int leakUnit4 = LL28CH4client.ArrRegister[28];
                     SetLUnit(4, leakUnit4);
                     string nowPressure4 = LL28CH4client.readFloatF2(48);
                     SetLabelText(lb_CH4nowPressure, nowPressure4);
@@ -125,12 +125,12 @@ namespace SLC1_N
                     // The progress bar only moves forward in time with polling, not with the
                     // tester's actual stage. It is clamped at the maximum so an overrunning cycle
                     // sits at full.
-                    int cpMax4 = pb_CH4progressBar.Value + 5;
-                    SetProgressBar(pb_CH4progressBar, cpMax4);
-                    if (cpMax4 >= pb_CH4progressBar.Maximum)
+                    int progress4 = pb_CH4progressBar.Value + 5;
+                    SetProgressBar(pb_CH4progressBar, progress4);
+                    if (progress4 >= pb_CH4progressBar.Maximum)
                     {
-                        cpMax4 = pb_CH4progressBar.Maximum;
-                        SetProgressBar(pb_CH4progressBar, cpMax4);
+                        progress4 = pb_CH4progressBar.Maximum;
+                        SetProgressBar(pb_CH4progressBar, progress4);
                     }
 
                     // When coil 2 drops, the cycle has ended. Register 41 holds 1 for OK and 2 for
@@ -138,14 +138,14 @@ namespace SLC1_N
                     // without counting the part.
                     if (!LL28CH4client.ArrCoil[2])
                     {
-                        int result4 = Convert.ToInt32(LL28CH4client.ArrRegister[41]);
+                        int result4 = LL28CH4client.ArrRegister[41];
                         string show4 = "";
-                        if (result4 == 1f)
+                        if (result4 == 1)
                         {
                             show4 = "OK";
                             SetLabelText(lb_CH4_Result, "OK", Color.Green);
                         }
-                        else if (result4 == 2f)
+                        else if (result4 == 2)
                         {
                             show4 = "NG";
                             SetLabelText(lb_CH4_Result, "NG", Color.Red);
@@ -157,20 +157,20 @@ namespace SLC1_N
                         }
                         if (show4 != "")
                         {
-                            // The pressures and result are read again in state 4 so the final
+                            // The pressures and result are read again in 结束 so the final
                             // values, not those from the last running pass, go to the files and
                             // the factory system.
-                            ch4workstation = 4;
+                            ch4workstation = Workstation.结束;
 
                         }
                         else
                         {
                             SetProgressBar(pb_CH4progressBar, 0);
-                            ch4workstation = 6;
+                            ch4workstation = Workstation.待机;
                         }
                     }
                     break;
-                case 4:
+                case Workstation.结束:
 
                     SetLabelText(lb_CH4_Status, "完成");
                     CH4TestTime.stopTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
@@ -187,11 +187,11 @@ namespace SLC1_N
                     }
                     SetLabelText(lb_CH4_SmallLeak, smallLeak4_1);
 
-                    int result4_1 = Convert.ToInt32(LL28CH4client.ArrRegister[41]);
+                    int result4_1 = LL28CH4client.ArrRegister[41];
                     bool result4_2 = false;
-                    // A result that is neither 1 nor 2 leaves result4_2 false. If state 4 is
+                    // A result that is neither 1 nor 2 leaves result4_2 false. If 结束 is
                     // reached that way, the part is counted and reported as NG.
-                    if (result4_1 == 1f)
+                    if (result4_1 == 1)
                     {
                         SetLabelText(lb_CH4_Result, "OK", Color.Green);
                         result4_2 = true;
@@ -207,21 +207,21 @@ namespace SLC1_N
 
 
                     // The finishing steps only run while coil 2 stays low. If it is high again,
-                    // state 4 is repeated on the next poll.
+                    // 结束 is repeated on the next poll.
                     if (!LL28CH4client.ArrCoil[2])
                     {
                         SetProgressBar(pb_CH4progressBar, pb_CH4progressBar.Maximum);
                         // Display is marshalled through the grid's Invoke because this method runs
                         // off the UI thread.
                         DataGridView2.Invoke(new Action<int, bool, string>(Display), new object[] { 4, result4_2, tb_CH4Code.Text });
-                        bool testNext4 = false;
+                        bool isFinish4 = false;
                         // An NG part always ends the series at once. With m_ContinueTest on, an OK
                         // part is retested until CH4testCount reaches m_ContinueTestCount. For
-                        // example, with a count of 3, two OKs loop back to state 0 and the third
+                        // example, with a count of 3, two OKs loop back to 启动 and the third
                         // is recorded.
                         if (!result4_2)
                         {
-                            testNext4 = true;
+                            isFinish4 = true;
 
                         }
                         else
@@ -231,24 +231,24 @@ namespace SLC1_N
                                 CH4testCount += 1;
                                 if (CH4testCount>=m_ContinueTestCount)
                                 {
-                                    testNext4 = true;
+                                    isFinish4 = true;
 
                                 }
                                 else
                                 {
-                                    // This short pause comes before restarting through state 0,
+                                    // This short pause comes before restarting through 启动,
                                     // which writes the start coil again. Intermediate OKs in a
                                     // series are neither counted nor written to file.
                                     Thread.Sleep(150);
-                                    ch4workstation = 0;
+                                    ch4workstation = Workstation.启动;
                                 }
                             }
                             else if (!m_ContinueTest)
                             {
-                                testNext4 = true;
+                                isFinish4 = true;
                             }
                         }
-                        if (testNext4)
+                        if (isFinish4)
                         {
                             // Only the last test of a series reaches here, so each part adds
                             // exactly one to OK or NG.
@@ -296,7 +296,7 @@ namespace SLC1_N
                             // used it, since both read tb_CH4Code.Text. This runs on the polling
                             // thread, so the box is cleared on the window's thread.
                             SetUITextBox(tb_CH4Code, "");
-                            ch4workstation = 6;
+                            ch4workstation = Workstation.待机;
                         }
                     }
 
@@ -453,7 +453,6 @@ namespace SLC1_N
         {
             try
             {
-                string day = DateTime.Now.ToString("yyyyMMdd");
                 if (string.IsNullOrEmpty(filesave.Path))
                 {
                     // 设置为桌面路径
@@ -780,11 +779,11 @@ namespace SLC1_N
             }
         }
         /// <summary>
-        /// Writes offline records to a CSV file under 离线OK or 离线NG, chosen by IsSpot. The file is
+        /// Writes offline records to a CSV file under 离线OK or 离线NG, chosen by result. The file is
         /// named with the channel and day. Any channel other than 1 or 2 falls into the "3_" name
         /// on the NG side. On the OK side only channels 1 to 3 get a folder.
         /// </summary>
-        private void AddCSVLiXianNg(int CH, bool IsSpot, string code)
+        private void AddCSVLiXianNg(int CH, bool result, string code)
         {
             try
             {
@@ -798,7 +797,7 @@ namespace SLC1_N
                 {
                     LogPath = filesave.Path + "\\";
                 }
-                if (IsSpot)
+                if (result)
                 {
                     if (CH == 1)
                     {
@@ -851,9 +850,7 @@ namespace SLC1_N
                 }
 
                 StreamWriter write = new StreamWriter(LogPath, true, Encoding.UTF8);
-                string tm = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
-                string str1 = CsvRow(CH, code);
-                write.Write(str1);
+                write.Write(CsvRow(CH, code));
                 write.Flush();
                 write.Close();
             }

@@ -22,15 +22,15 @@ namespace SLC1_N
         /// 写入数据到CSV文件
         /// </summary>
         /// <param name="CH">测试通道1~4</param>
-        /// <param name="IsSpot">是否抽检</param>
+        /// <param name="result">测试结果</param>
         /// <param name="code">条码</param>
-        private void AddCSV(int CH, bool IsSpot, string code)
+        private void AddCSV(int CH, bool result, string code)
         {
             try
             {
                 string path;
                 // One file per day, named like "1_20240101.csv" with the date from yyyyMMdd.
-                // Spot-check results go under 在线OK and other results under 在线NG.
+                // OK results go under 在线OK and NG results under 在线NG.
                 string CSVpath = DateTime.Now.ToString("yyyyMMdd");
 
                 if (string.IsNullOrEmpty(filesave.Path))
@@ -43,7 +43,7 @@ namespace SLC1_N
                     path = filesave.Path + "\\";
                 }
 
-                if (IsSpot)
+                if (result)
                 {
                     // Channel 1 gets prefix 1, channel 2 gets prefix 2, and every other channel
                     // number gets prefix 3.
@@ -233,28 +233,28 @@ namespace SLC1_N
             string result = "--";
             // Only the integer part before the first '.' is compared, so "5001.00" and "5001" both
             // match. Any other value leaves the "--" placeholder.
-            string[] spplitResult = leakdata.Split('.');
-            if (spplitResult[0] == "5000")
+            string[] splitResult = leakdata.Split('.');
+            if (splitResult[0] == "5000")
             {
                 result = "超出充气上限";
             }
-            if (spplitResult[0] == "5001")
+            if (splitResult[0] == "5001")
             {
                 result = "超出充气下限";
             }
-            if (spplitResult[0] == "5002")
+            if (splitResult[0] == "5002")
             {
                 result = "超出平衡压差上限";
             }
-            if (spplitResult[0] == "5003")
+            if (splitResult[0] == "5003")
             {
                 result = "超出平衡压差下限";
             }
-            if (spplitResult[0] == "5004")
+            if (splitResult[0] == "5004")
             {
                 result = "平衡超出充气压力上限";
             }
-            if (spplitResult[0] == "5005")
+            if (splitResult[0] == "5005")
             {
                 result = "平衡超出充气压力下限";
             }
@@ -264,30 +264,30 @@ namespace SLC1_N
         private string LeakNG_ARP_Text(string leakdata)
         {
             string result = "__";
-            string[] spplitResult = leakdata.Split('.');
+            string[] splitResult = leakdata.Split('.');
             // This maps each status code to a two-digit text, for example 5002 becomes "52".
             // Anything not listed, including ordinary leak values, becomes "49".
-            if (spplitResult[0] == "5000")
+            if (splitResult[0] == "5000")
             {
                 result = "50";
             }
-            else if (spplitResult[0] == "5001")
+            else if (splitResult[0] == "5001")
             {
                 result = "51";
             }
-            else if (spplitResult[0] == "5002")
+            else if (splitResult[0] == "5002")
             {
                 result = "52";
             }
-            else if (spplitResult[0] == "5003")
+            else if (splitResult[0] == "5003")
             {
                 result = "53";
             }
-            else if (spplitResult[0] == "5004")
+            else if (splitResult[0] == "5004")
             {
                 result = "54";
             }
-            else if (spplitResult[0] == "5005")
+            else if (splitResult[0] == "5005")
             {
                 result = "55";
             }
@@ -525,14 +525,14 @@ namespace SLC1_N
                 #region 管理员权限或以上权限
                 if (itemText == "PLC通讯配置")
                 {
-                    Form_PLCconnect f5 = new Form_PLCconnect();
-                    OpenForm(f5);
+                    Form_PLCconnect form = new Form_PLCconnect();
+                    OpenForm(form);
                 }
                 if (itemText == "测试参数")
                 {
-                    Electricity f8 = new Electricity();
-                    f8.Signal_PLC_WriteCoil += new Electricity.MySignalHandler(Slot_PLC_WriteCoil);
-                    OpenForm(f8);
+                    Electricity form = new Electricity();
+                    form.Signal_PLC_WriteCoil += new Electricity.MySignalHandler(Slot_PLC_WriteCoil);
+                    OpenForm(form);
                 }
                 if (itemText == "产能清零")
                 {
@@ -545,13 +545,13 @@ namespace SLC1_N
                 }
                 if (itemText == "存储设置")
                 {
-                    Form_Save f1 = new Form_Save();
-                    OpenForm(f1);
+                    Form_Save form = new Form_Save();
+                    OpenForm(form);
                 }
                 if (itemText == "仪器网络设置")
                 {
-                    Form_NetworkSet f6 = new Form_NetworkSet();
-                    OpenForm(f6);
+                    Form_NetworkSet form = new Form_NetworkSet();
+                    OpenForm(form);
                 }
                 if (itemText == "MES在线/离线")
                 {
@@ -562,21 +562,21 @@ namespace SLC1_N
                 }
                 if (itemText == "扫码器设置")
                 {
-                    Form_SaomaSet f8 = new Form_SaomaSet("SerialPort");
-                    OpenForm(f8);
+                    Form_SaomaSet form = new Form_SaomaSet("SerialPort");
+                    OpenForm(form);
                 }
                 if (itemText == "复测数据")
                 {
                 }
                 if (itemText == "权限设置")
                 {
-                    UserManagement f8 = new UserManagement();
-                    OpenForm(f8);
+                    UserManagement form = new UserManagement();
+                    OpenForm(form);
                 }
                 if (itemText == "报警记录")
                 {
-                    Warning f8 = new Warning();
-                    OpenForm(f8);
+                    Warning form = new Warning();
+                    OpenForm(form);
                 }
                 if (itemText == "清理日志")
                 {
@@ -592,13 +592,13 @@ namespace SLC1_N
             }
             if (itemText == "MES设置")
             {
-                Form_hbMESset f7 = new Form_hbMESset();
-                OpenForm(f7);
+                Form_hbMESset form = new Form_hbMESset();
+                OpenForm(form);
             }
             if (itemText == "登录")
             {
-                Form_LogOn f1 = new Form_LogOn();
-                OpenForm(f1);
+                Form_LogOn form = new Form_LogOn();
+                OpenForm(form);
             }
             if (itemText == "注销")
             {
@@ -619,55 +619,55 @@ namespace SLC1_N
             {
                 if (itemText == "CH1仪器启动")
                 {
-                    ch1workstation = 0;
+                    ch1workstation = Workstation.启动;
                 }
                 if (itemText == "CH2仪器启动")
                 {
-                    ch2workstation = 0;
+                    ch2workstation = Workstation.启动;
                 }
                 if (itemText == "CH3仪器启动")
                 {
-                    ch3workstation = 0;
+                    ch3workstation = Workstation.启动;
                 }
                 if (itemText == "CH4仪器启动")
                 {
-                    ch4workstation = 0;
+                    ch4workstation = Workstation.启动;
                 }
                 if (itemText == "CH1仪器复位")
                 {
                     // Writing coil "1" as true is the reset command, and the workstation state is
-                    // set to 1 while resetting. The start items set it back to 0 without writing
+                    // set to 复位 while resetting. The start items set it to 启动 without writing
                     // anything.
                     LL28CH1client.writeCoil("1", true);
-                    ch1workstation = 1;
+                    ch1workstation = Workstation.复位;
                 }
                 if (itemText == "CH2仪器复位")
                 {
                     LL28CH2client.writeCoil("1", true);
-                    ch2workstation = 1;
+                    ch2workstation = Workstation.复位;
                 }
                 if (itemText == "CH3仪器复位")
                 {
                     LL28CH3client.writeCoil("1", true);
-                    ch3workstation = 1;
+                    ch3workstation = Workstation.复位;
                 }
                 if (itemText == "CH4仪器复位")
                 {
                     LL28CH4client.writeCoil("1", true);
-                    ch4workstation = 1;
+                    ch4workstation = Workstation.复位;
                 }
                 if (itemText == "厂商配置")
                 {
-                    Form_RootSet f4 = new Form_RootSet();
-                    OpenForm(f4);
+                    Form_RootSet form = new Form_RootSet();
+                    OpenForm(form);
                 }
             }
             if (User == "厂商")
             {
                 if (itemText == "高级功能设置")
                 {
-                    LeakCompensate f2 = new LeakCompensate();
-                    OpenForm(f2);
+                    LeakCompensate form = new LeakCompensate();
+                    OpenForm(form);
                 }
             }
 

@@ -587,8 +587,8 @@ namespace SLC1_N
                 case Workstation.工作:
                     // Register 34 holds the stage code 1 to 5. Any other value leaves the last
                     // stage text shown.
-                    int worKING= Convert.ToInt32(LL28CH1client.ArrRegister[34]);
-                    switch (worKING)
+                    int stage = LL28CH1client.ArrRegister[34];
+                    switch (stage)
                     {                   
                         case 1:
                             SetLabelText(lb_CH1_Status, "准备");
@@ -611,14 +611,14 @@ namespace SLC1_N
 
                     //读取气压单位
 
-                    int PressureUnitType = Convert.ToInt32(LL28CH1client.ArrRegister[27]);
+                    int PressureUnitType = LL28CH1client.ArrRegister[27];
                     // Units are re-read on every tick so a unit changed on the tester shows during
                     // the test.
                     SetPUnit(1, PressureUnitType);
 
                     //读取流量计小泄单位
 
-                    int Leakage_unit = Convert.ToInt32(LL28CH1client.ArrRegister[28]);
+                    int Leakage_unit = LL28CH1client.ArrRegister[28];
                     SetLUnit(1, Leakage_unit);
 
                     //实时压力
@@ -657,7 +657,7 @@ namespace SLC1_N
                     //测试结束信号
                     if (!LL28CH1client.ArrCoil[2])
                     {
-                        int TestStatusValue = Convert.ToInt32(LL28CH1client.ArrRegister[41]);
+                        int TestStatusValue = LL28CH1client.ArrRegister[41];
                         string TestStatus = "";
                        
                         if (TestStatusValue == 1)
@@ -725,7 +725,7 @@ namespace SLC1_N
                     // The result is read again here instead of being carried over from 工作. A value
                     // other than 1 or 2 leaves Result false and is recorded as NG below, with a
                     // blank result label.
-                    int TestResult = Convert.ToInt32(LL28CH1client.ArrRegister[41]);
+                    int TestResult = LL28CH1client.ArrRegister[41];
                     bool Result = false;
                    
                     if (TestResult == 1)
@@ -912,8 +912,8 @@ namespace SLC1_N
                 case Workstation.工作:
                   
 
-                    int worKING = Convert.ToInt32(LL28CH2client.ArrRegister[34]);
-                    switch (worKING)
+                    int stage = LL28CH2client.ArrRegister[34];
+                    switch (stage)
                     {
                         case 1:
                             SetLabelText(lb_CH2_Status, "准备");
@@ -933,12 +933,12 @@ namespace SLC1_N
                     }
 
 
-                    int PressureUnitType = Convert.ToInt32(LL28CH2client.ArrRegister[27]);
+                    int PressureUnitType = LL28CH2client.ArrRegister[27];
                     SetPUnit(2, PressureUnitType);
 
                     //读取流量计小泄单位
 
-                    int Leakage_unit = Convert.ToInt32(LL28CH2client.ArrRegister[28]);
+                    int Leakage_unit = LL28CH2client.ArrRegister[28];
                     SetLUnit(2, Leakage_unit);                    
 
                     //实时压力
@@ -975,7 +975,7 @@ namespace SLC1_N
                     {
                         // Coil 2 has dropped. 1 is OK and 2 is NG. Anything else goes back to
                         // standby unrecorded.
-                        int TestStatusValue = Convert.ToInt32(LL28CH2client.ArrRegister[41]);
+                        int TestStatusValue = LL28CH2client.ArrRegister[41];
                         string TestStatus = "";
                         
                         if (TestStatusValue == 1)
@@ -1031,7 +1031,7 @@ namespace SLC1_N
                     SetLabelText(lb_CH2_SmallLeak, brdatasmall);
 
                     // A value other than 1 or 2 is recorded as NG.
-                    int TestResult = Convert.ToInt32(LL28CH2client.ArrRegister[41]);
+                    int TestResult = LL28CH2client.ArrRegister[41];
                     bool Result = false;
                     
                     if (TestResult == 1)
@@ -1202,8 +1202,8 @@ namespace SLC1_N
                 case Workstation.工作:
                     
 
-                    int worKING = Convert.ToInt32(LL28CH3client.ArrRegister[34]);
-                    switch (worKING)
+                    int stage = LL28CH3client.ArrRegister[34];
+                    switch (stage)
                     {
                         case 1:
                             SetLabelText(lb_CH3_Status, "准备");
@@ -1223,12 +1223,12 @@ namespace SLC1_N
                     }
 
 
-                    int PressureUnitType = Convert.ToInt32(LL28CH3client.ArrRegister[27]);
+                    int PressureUnitType = LL28CH3client.ArrRegister[27];
                     SetPUnit(3, PressureUnitType);
 
                     //读取流量计小泄单位
 
-                    int Leakage_unit = Convert.ToInt32(LL28CH3client.ArrRegister[28]);
+                    int Leakage_unit = LL28CH3client.ArrRegister[28];
                     SetLUnit(3, Leakage_unit);
 
                     //实时压力
@@ -1265,7 +1265,7 @@ namespace SLC1_N
                     {
                         // Coil 2 has dropped. 1 is OK and 2 is NG. Anything else goes back to
                         // standby unrecorded.
-                        int TestStatusValue = Convert.ToInt32(LL28CH3client.ArrRegister[41]);
+                        int TestStatusValue = LL28CH3client.ArrRegister[41];
                         string TestStatus = "";
                        
                         if (TestStatusValue == 1)
@@ -1321,7 +1321,7 @@ namespace SLC1_N
                     SetLabelText(lb_CH3_SmallLeak, brdatasmall);
 
                     // A value other than 1 or 2 is recorded as NG.
-                    int TestResult = Convert.ToInt32(LL28CH3client.ArrRegister[41]);
+                    int TestResult = LL28CH3client.ArrRegister[41];
                     bool Result = false;
                     
                     if (TestResult == 1)
