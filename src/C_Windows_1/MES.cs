@@ -41,7 +41,6 @@ namespace C_Windows_1
         //扫码后上传
         public string UploadData(MES_IN_Data request)
         {
-            string nowTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             string Url = string.Format("http://{0}:{1}/XX/XXX/XXXX", ip, port);
             string data = JsonConvert.SerializeObject(request);
             selnoviaLog.Instance.MESDebug("UploadData [IN]Url:" + Url);
@@ -53,7 +52,6 @@ namespace C_Windows_1
         //测试完成上传
         public string UploadData(MES_OUT_Data request)
         {
-            string nowTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             string Url = string.Format("http://{0}:{1}/XX/XXX/XXXX", ip, port);
             string data = JsonConvert.SerializeObject(request);
             selnoviaLog.Instance.MESDebug("UploadData [OUT]Url:" + Url);
@@ -80,8 +78,7 @@ namespace C_Windows_1
             using (Stream stream = httpWebResponse.GetResponseStream())  //获取响应的字符串流
             using (StreamReader sr = new StreamReader(stream, System.Text.Encoding.UTF8)) //创建一个stream读取流
             {
-                string html = sr.ReadToEnd();   //从头读到尾，放到字符串html
-                return html;
+                return sr.ReadToEnd();   //从头读到尾
             }
         }
 

@@ -312,14 +312,14 @@ class Chart
                 Excel.Worksheet worksheet = (Excel.Worksheet)workbook.Sheets[1];
 
                 // 获取实际数据行数（第一行是表头）
-                int rowCount = worksheet.Cells.Find("*", System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value,
-                    Excel.XlSearchOrder.xlByRows, Excel.XlSearchDirection.xlPrevious, false, System.Reflection.Missing.Value, System.Reflection.Missing.Value).Row;
+                int rowCount = worksheet.Cells.Find("*", Missing.Value, Missing.Value, Missing.Value,
+                    Excel.XlSearchOrder.xlByRows, Excel.XlSearchDirection.xlPrevious, false, Missing.Value, Missing.Value).Row;
 
                 // 假设第一行是表头（列数 = 15）
                 for (int i = 1; i <= 15; i++)
                 {
-                    var excelRange = worksheet.Cells[1, i] as Microsoft.Office.Interop.Excel.Range;
-                    string columnName = (excelRange)?.Value2?.ToString() ?? $"Column{i}";
+                    var excelRange = worksheet.Cells[1, i] as Excel.Range;
+                    string columnName = excelRange?.Value2?.ToString() ?? $"Column{i}";
                     dataTable.Columns.Add(columnName);
                 }
 
@@ -331,7 +331,7 @@ class Chart
                     DataRow dataRow = dataTable.NewRow();
                     for (int col = 1; col <= 15; col++)
                     {
-                        var cell = worksheet.Cells[row, col] as Microsoft.Office.Interop.Excel.Range;
+                        var cell = worksheet.Cells[row, col] as Excel.Range;
                         object cellValue = cell?.Value2;
                         dataRow[col - 1] = cellValue?.ToString() ?? "";
                     }

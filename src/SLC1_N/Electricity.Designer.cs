@@ -196,7 +196,7 @@ namespace SLC1_N
             this.chk_ch2saoma.TabIndex = 478;
             this.chk_ch2saoma.Text = "通道2扫码";
             this.chk_ch2saoma.UseVisualStyleBackColor = false;
-            this.chk_ch2saoma.CheckedChanged += new System.EventHandler(this.checkBox2_CheckedChanged);
+            this.chk_ch2saoma.CheckedChanged += new System.EventHandler(this.chk_ch2saoma_CheckedChanged);
             // 
             // chk_ch1saoma
             // 
@@ -209,7 +209,7 @@ namespace SLC1_N
             this.chk_ch1saoma.TabIndex = 477;
             this.chk_ch1saoma.Text = "通道1扫码";
             this.chk_ch1saoma.UseVisualStyleBackColor = false;
-            this.chk_ch1saoma.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.chk_ch1saoma.CheckedChanged += new System.EventHandler(this.chk_ch1saoma_CheckedChanged);
             // 
             // radioButton2
             // 

@@ -135,7 +135,7 @@ namespace SLC1_N
                     // the instrument's layout: four times, relieve delay, two delays, six limits
                     // and the volume as word pairs, then the pressure and leak unit indexes (23
                     // values).
-                    int[] paraRegistors =
+                    int[] paraRegisters =
                     {
                             Convert.ToInt32(double.Parse(tb_FullTime.Text) * 10), Convert.ToInt32(double.Parse(tb_BalanTime.Text) * 10),Convert.ToInt32(double.Parse(tb_TestTime1.Text) * 10),
                             Convert.ToInt32(double.Parse(tb_ExhaustTime.Text) * 10), Convert.ToInt32(tb_RelieveDelay.Text), Convert.ToInt32(tb_DelayTime1.Text), Convert.ToInt32(tb_DelayTime2.Text),
@@ -149,24 +149,24 @@ namespace SLC1_N
                     {
                         case 0:
                             {
-                                Form1.f1.LL28CH1client.writeRegisters(1006, paraRegistors);
+                                Form1.f1.LL28CH1client.writeRegisters(1006, paraRegisters);
                             }
 
                             break;
                         case 1:
                             {
-                                Form1.f1.LL28CH2client.writeRegisters(1006, paraRegistors);
+                                Form1.f1.LL28CH2client.writeRegisters(1006, paraRegisters);
                             }
 
                             break;
                         case 2:
                             {
-                                Form1.f1.LL28CH3client.writeRegisters(1006, paraRegistors);
+                                Form1.f1.LL28CH3client.writeRegisters(1006, paraRegisters);
                             }
                             break;
                         case 3:
                             {
-                                Form1.f1.LL28CH4client.writeRegisters(1006, paraRegistors);
+                                Form1.f1.LL28CH4client.writeRegisters(1006, paraRegisters);
                             }
                             break;
                         default:
@@ -222,8 +222,8 @@ namespace SLC1_N
                         // Setting SelectedIndex fires PUnit_TextChanged, which updates the unit
                         // labels. An index outside the item list throws and is reported by the
                         // catch.
-                        cb_PUnit.SelectedIndex = Convert.ToInt32(Form1.f1.LL28CH1client.ArrRegister[27]);
-                        cb_LUnit.SelectedIndex = Convert.ToInt32(Form1.f1.LL28CH1client.ArrRegister[28]);
+                        cb_PUnit.SelectedIndex = Form1.f1.LL28CH1client.ArrRegister[27];
+                        cb_LUnit.SelectedIndex = Form1.f1.LL28CH1client.ArrRegister[28];
                         tb_BalanPreMax.Text = Form1.f1.LL28CH1client.readFloat(17);
                         tb_BalanPreMin.Text = Form1.f1.LL28CH1client.readFloat(19);
                         tb_Leaktoplimit.Text = Form1.f1.LL28CH1client.readFloat(21);
@@ -246,8 +246,8 @@ namespace SLC1_N
                         tb_Evolume.Text = Form1.f1.LL28CH2client.readFloat(25);
                         tb_FPtoplimit.Text = Form1.f1.LL28CH2client.readFloat(13);
                         tb_FPlowlimit.Text = Form1.f1.LL28CH2client.readFloat(15);
-                        cb_PUnit.SelectedIndex = Convert.ToInt32(Form1.f1.LL28CH2client.ArrRegister[27]);
-                        cb_LUnit.SelectedIndex = Convert.ToInt32(Form1.f1.LL28CH2client.ArrRegister[28]);
+                        cb_PUnit.SelectedIndex = Form1.f1.LL28CH2client.ArrRegister[27];
+                        cb_LUnit.SelectedIndex = Form1.f1.LL28CH2client.ArrRegister[28];
                         tb_BalanPreMax.Text = Form1.f1.LL28CH2client.readFloat(17);
                         tb_BalanPreMin.Text = Form1.f1.LL28CH2client.readFloat(19);
                         tb_Leaktoplimit.Text = Form1.f1.LL28CH2client.readFloat(21);
@@ -268,8 +268,8 @@ namespace SLC1_N
                         tb_Evolume.Text = Form1.f1.LL28CH3client.readFloat(25);
                         tb_FPtoplimit.Text = Form1.f1.LL28CH3client.readFloat(13);
                         tb_FPlowlimit.Text = Form1.f1.LL28CH3client.readFloat(15);
-                        cb_PUnit.SelectedIndex = Convert.ToInt32(Form1.f1.LL28CH3client.ArrRegister[27]);
-                        cb_LUnit.SelectedIndex = Convert.ToInt32(Form1.f1.LL28CH3client.ArrRegister[28]);
+                        cb_PUnit.SelectedIndex = Form1.f1.LL28CH3client.ArrRegister[27];
+                        cb_LUnit.SelectedIndex = Form1.f1.LL28CH3client.ArrRegister[28];
                         tb_BalanPreMax.Text = Form1.f1.LL28CH3client.readFloat(17);
                         tb_BalanPreMin.Text = Form1.f1.LL28CH3client.readFloat(19);
                         tb_Leaktoplimit.Text = Form1.f1.LL28CH3client.readFloat(21);
@@ -290,8 +290,8 @@ namespace SLC1_N
                         tb_Evolume.Text = Form1.f1.LL28CH4client.readFloat(25);
                         tb_FPtoplimit.Text = Form1.f1.LL28CH4client.readFloat(13);
                         tb_FPlowlimit.Text = Form1.f1.LL28CH4client.readFloat(15);
-                        cb_PUnit.SelectedIndex = Convert.ToInt32(Form1.f1.LL28CH4client.ArrRegister[27]);
-                        cb_LUnit.SelectedIndex = Convert.ToInt32(Form1.f1.LL28CH4client.ArrRegister[28]);
+                        cb_PUnit.SelectedIndex = Form1.f1.LL28CH4client.ArrRegister[27];
+                        cb_LUnit.SelectedIndex = Form1.f1.LL28CH4client.ArrRegister[28];
                         tb_BalanPreMax.Text = Form1.f1.LL28CH4client.readFloat(17);
                         tb_BalanPreMin.Text = Form1.f1.LL28CH4client.readFloat(19);
                         tb_Leaktoplimit.Text = Form1.f1.LL28CH4client.readFloat(21);
@@ -473,7 +473,7 @@ namespace SLC1_N
         /// Coils 600 to 603 carry the scan on/off state of channels 1 to 4. The ?. skips the raise
         /// when nobody is subscribed, but the setting is still saved.
         /// </summary>
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void chk_ch1saoma_CheckedChanged(object sender, EventArgs e)
         {
             if (chk_ch1saoma.Checked)
             {
@@ -488,7 +488,7 @@ namespace SLC1_N
             set_ch1saoma.SetValue("chk_ch1saoma", chk_ch1saoma.Checked);
         }
 
-        private void checkBox2_CheckedChanged(object sender, EventArgs e)
+        private void chk_ch2saoma_CheckedChanged(object sender, EventArgs e)
         {
             if (chk_ch2saoma.Checked)
             {
@@ -590,8 +590,8 @@ namespace SLC1_N
             Form1.f1.m_ContinueTest = chk_ContinueTest.Checked;
             tb_ContinueTestCount.Enabled = chk_ContinueTest.Checked;
             //// 保存
-            JsonConfig set_ch4saoma = new JsonConfig("config.json");
-            set_ch4saoma.SetValue("chk_ContinueTest", chk_ContinueTest.Checked);
+            JsonConfig set_ContinueTest = new JsonConfig("config.json");
+            set_ContinueTest.SetValue("chk_ContinueTest", chk_ContinueTest.Checked);
         }
 
         /// <summary>
@@ -603,8 +603,8 @@ namespace SLC1_N
             if (String.IsNullOrEmpty(tb_ContinueTestCount.Text)) return;
             if (!int.TryParse(tb_ContinueTestCount.Text, out int count)) return;
             Form1.f1.m_ContinueTestCount = count;
-            JsonConfig set_ch4saoma = new JsonConfig("config.json");
-            set_ch4saoma.SetValue("tb_ContinueTestCount", count);
+            JsonConfig set_ContinueTestCount = new JsonConfig("config.json");
+            set_ContinueTestCount.SetValue("tb_ContinueTestCount", count);
         }
     }
 }

@@ -165,8 +165,8 @@ namespace SLC1_N
                 // Non-numeric or empty baud text makes Convert.ToInt32 throw FormatException, and
                 // a baud of zero or below makes BaudRate throw. Both land in the catch and leave
                 // the port closed.
-                Form1.f1.SerialPort_CH1Saoma.BaudRate = Convert.ToInt32(cb_CH1BaudRate.Text.ToString());
-                Form1.f1.SerialPort_CH1Saoma.PortName = cb_CH1PortName.Text.ToString();
+                Form1.f1.SerialPort_CH1Saoma.BaudRate = Convert.ToInt32(cb_CH1BaudRate.Text);
+                Form1.f1.SerialPort_CH1Saoma.PortName = cb_CH1PortName.Text;
                 Form1.f1.SerialPort_CH1Saoma.DataBits = 8;
                 Form1.f1.SerialPort_CH1Saoma.StopBits = StopBits.One;
                 Form1.f1.SerialPort_CH1Saoma.Parity = Parity.None;
@@ -185,8 +185,8 @@ namespace SLC1_N
                     // The settings are written only after a successful open, so the config file
                     // keeps the last settings that actually opened.
                     JsonConfig json1 = new JsonConfig("config.json");
-                    json1.SetValue("SerialPort_CH1BaudRate", cb_CH1BaudRate.Text.ToString()); //保存数据
-                    json1.SetValue("SerialPort_CH1PortName", cb_CH1PortName.Text.ToString()); //保存数据
+                    json1.SetValue("SerialPort_CH1BaudRate", cb_CH1BaudRate.Text); //保存数据
+                    json1.SetValue("SerialPort_CH1PortName", cb_CH1PortName.Text); //保存数据
                 }
             }
             catch (Exception error)
@@ -204,8 +204,8 @@ namespace SLC1_N
             {
                 // Same rules as channel 1: settings before Open, bad baud text caught below, save
                 // only on success.
-                Form1.f1.SerialPort_CH2Saoma.BaudRate = Convert.ToInt32(cb_CH2BaudRate.Text.ToString());
-                Form1.f1.SerialPort_CH2Saoma.PortName = cb_CH2PortName.Text.ToString();
+                Form1.f1.SerialPort_CH2Saoma.BaudRate = Convert.ToInt32(cb_CH2BaudRate.Text);
+                Form1.f1.SerialPort_CH2Saoma.PortName = cb_CH2PortName.Text;
                 Form1.f1.SerialPort_CH2Saoma.DataBits = 8;
                 Form1.f1.SerialPort_CH2Saoma.StopBits = StopBits.One;
                 Form1.f1.SerialPort_CH2Saoma.Parity = Parity.None;
@@ -219,8 +219,8 @@ namespace SLC1_N
                     bt_CH2Connect.Enabled = false;
 
                     JsonConfig json1 = new JsonConfig("config.json");
-                    json1.SetValue("SerialPort_CH2BaudRate", cb_CH2BaudRate.Text.ToString()); //保存数据
-                    json1.SetValue("SerialPort_CH2PortName", cb_CH2PortName.Text.ToString()); //保存数据
+                    json1.SetValue("SerialPort_CH2BaudRate", cb_CH2BaudRate.Text); //保存数据
+                    json1.SetValue("SerialPort_CH2PortName", cb_CH2PortName.Text); //保存数据
                 }
             }
             catch (Exception error)
@@ -238,8 +238,8 @@ namespace SLC1_N
             {
                 // Same rules as channel 1: settings before Open, bad baud text caught below, save
                 // only on success.
-                Form1.f1.SerialPort_CH3Saoma.BaudRate = Convert.ToInt32(cb_CH3BaudRate.Text.ToString());
-                Form1.f1.SerialPort_CH3Saoma.PortName = cb_CH3PortName.Text.ToString();
+                Form1.f1.SerialPort_CH3Saoma.BaudRate = Convert.ToInt32(cb_CH3BaudRate.Text);
+                Form1.f1.SerialPort_CH3Saoma.PortName = cb_CH3PortName.Text;
                 Form1.f1.SerialPort_CH3Saoma.DataBits = 8;
                 Form1.f1.SerialPort_CH3Saoma.StopBits = StopBits.One;
                 Form1.f1.SerialPort_CH3Saoma.Parity = Parity.None;
@@ -254,8 +254,8 @@ namespace SLC1_N
                     bt_CH3Connect.Enabled = false;
 
                     JsonConfig json1 = new JsonConfig("config.json");
-                    json1.SetValue("SerialPort_CH3BaudRate", cb_CH3BaudRate.Text.ToString()); //保存数据
-                    json1.SetValue("SerialPort_CH3PortName", cb_CH3PortName.Text.ToString()); //保存数据
+                    json1.SetValue("SerialPort_CH3BaudRate", cb_CH3BaudRate.Text); //保存数据
+                    json1.SetValue("SerialPort_CH3PortName", cb_CH3PortName.Text); //保存数据
                 }
             }
             catch (Exception error)
@@ -273,8 +273,8 @@ namespace SLC1_N
             {
                 // Same rules as channel 1: settings before Open, bad baud text caught below, save
                 // only on success.
-                Form1.f1.SerialPort_CH4Saoma.BaudRate = Convert.ToInt32(cb_CH4BaudRate.Text.ToString());
-                Form1.f1.SerialPort_CH4Saoma.PortName = cb_CH4PortName.Text.ToString();
+                Form1.f1.SerialPort_CH4Saoma.BaudRate = Convert.ToInt32(cb_CH4BaudRate.Text);
+                Form1.f1.SerialPort_CH4Saoma.PortName = cb_CH4PortName.Text;
                 Form1.f1.SerialPort_CH4Saoma.DataBits = 8;
                 Form1.f1.SerialPort_CH4Saoma.StopBits = StopBits.One;
                 Form1.f1.SerialPort_CH4Saoma.Parity = Parity.None;
@@ -289,8 +289,8 @@ namespace SLC1_N
                     bt_CH4Connect.Enabled = false;
 
                     JsonConfig json1 = new JsonConfig("config.json");
-                    json1.SetValue("SerialPort_CH4BaudRate", cb_CH4BaudRate.Text.ToString()); //保存数据
-                    json1.SetValue("SerialPort_CH4PortName", cb_CH4PortName.Text.ToString()); //保存数据
+                    json1.SetValue("SerialPort_CH4BaudRate", cb_CH4BaudRate.Text); //保存数据
+                    json1.SetValue("SerialPort_CH4PortName", cb_CH4PortName.Text); //保存数据
                 }
             }
             catch (Exception error)

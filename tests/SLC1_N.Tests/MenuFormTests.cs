@@ -9,7 +9,7 @@ using Xunit;
 namespace SLC1_N.Tests
 {
     /// <summary>
-    /// The forms the menu opens (issue 7): login, users, storage, network, vendor config, alarm records, advanced.
+    /// The forms the menu opens: login, users, storage, network, vendor config, alarm records, advanced.
     /// Each test starts as 操作员 and ends logged out, with its forms closed and config.json as it was.
     /// </summary>
     [Collection("station")]
