@@ -461,7 +461,7 @@ namespace SLC1_N
             this.bt_savelen.TabIndex = 241;
             this.bt_savelen.Text = "保存设置";
             this.bt_savelen.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.bt_savelen.Click += new System.EventHandler(this.uiSymbolButton1_Click);
+            this.bt_savelen.Click += new System.EventHandler(this.bt_savelen_Click);
             // 
             // label7
             // 

@@ -427,7 +427,7 @@ namespace SLC1_N
         /// length live, and only when they exist. A length that is not a whole number is refused
         /// before anything is copied or saved.
         /// </summary>
-        private void uiSymbolButton1_Click(object sender, EventArgs e)
+        private void bt_savelen_Click(object sender, EventArgs e)
         {
             if (!int.TryParse(tb_code1len.Text, out _) || !int.TryParse(tb_code2len.Text, out _)
                 || !int.TryParse(tb_code3len.Text, out _) || !int.TryParse(tb_code4len.Text, out _))

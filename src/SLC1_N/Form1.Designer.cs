@@ -54,7 +54,7 @@ namespace SLC1_N
             this.lb_CH1MES_OUTstatus = new System.Windows.Forms.Label();
             this.label_CH1_Code = new System.Windows.Forms.Label();
             this.tb_CH1Code = new Sunny.UI.UITextBox();
-            this.button2 = new System.Windows.Forms.Button();
+            this.bt_code1clear = new System.Windows.Forms.Button();
             this.label_CH1_CodeLeng = new System.Windows.Forms.Label();
             this.tb_CH1codeLeng = new Sunny.UI.UITextBox();
             this.pb_CH1progressBar = new Sunny.UI.UIProcessBar();
@@ -84,7 +84,7 @@ namespace SLC1_N
             this.lb_CH2MES_OUTstatus = new System.Windows.Forms.Label();
             this.label_CH2_Code = new System.Windows.Forms.Label();
             this.tb_CH2Code = new Sunny.UI.UITextBox();
-            this.button3 = new System.Windows.Forms.Button();
+            this.bt_code2clear = new System.Windows.Forms.Button();
             this.label_CH2_CodeLeng = new System.Windows.Forms.Label();
             this.tb_CH2codeLeng = new Sunny.UI.UITextBox();
             this.pb_CH2progressBar = new Sunny.UI.UIProcessBar();
@@ -385,13 +385,13 @@ namespace SLC1_N
             this.tb_CH1Code.Name = "tb_CH1Code";
             this.tb_CH1Code.Size = new System.Drawing.Size(160, 26);
             // 
-            // button2
+            // bt_code1clear
             // 
-            this.button2.Location = new System.Drawing.Point(235, 262);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(60, 26);
-            this.button2.Text = "清除";
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.bt_code1clear.Location = new System.Drawing.Point(235, 262);
+            this.bt_code1clear.Name = "bt_code1clear";
+            this.bt_code1clear.Size = new System.Drawing.Size(60, 26);
+            this.bt_code1clear.Text = "清除";
+            this.bt_code1clear.Click += new System.EventHandler(this.bt_code1clear_Click);
             // 
             // label_CH1_CodeLeng
             // 
@@ -594,13 +594,13 @@ namespace SLC1_N
             this.tb_CH2Code.Name = "tb_CH2Code";
             this.tb_CH2Code.Size = new System.Drawing.Size(160, 26);
             // 
-            // button3
+            // bt_code2clear
             // 
-            this.button3.Location = new System.Drawing.Point(235, 262);
-            this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(60, 26);
-            this.button3.Text = "清除";
-            this.button3.Click += new System.EventHandler(this.button3_Click);
+            this.bt_code2clear.Location = new System.Drawing.Point(235, 262);
+            this.bt_code2clear.Name = "bt_code2clear";
+            this.bt_code2clear.Size = new System.Drawing.Size(60, 26);
+            this.bt_code2clear.Text = "清除";
+            this.bt_code2clear.Click += new System.EventHandler(this.bt_code2clear_Click);
             // 
             // label_CH2_CodeLeng
             // 
@@ -1423,7 +1423,7 @@ namespace SLC1_N
             this.panel_CH1.Controls.Add(this.lb_CH1MES_OUTstatus);
             this.panel_CH1.Controls.Add(this.label_CH1_Code);
             this.panel_CH1.Controls.Add(this.tb_CH1Code);
-            this.panel_CH1.Controls.Add(this.button2);
+            this.panel_CH1.Controls.Add(this.bt_code1clear);
             this.panel_CH1.Controls.Add(this.label_CH1_CodeLeng);
             this.panel_CH1.Controls.Add(this.tb_CH1codeLeng);
             this.panel_CH1.Controls.Add(this.pb_CH1progressBar);
@@ -1452,7 +1452,7 @@ namespace SLC1_N
             this.panel_CH2.Controls.Add(this.lb_CH2MES_OUTstatus);
             this.panel_CH2.Controls.Add(this.label_CH2_Code);
             this.panel_CH2.Controls.Add(this.tb_CH2Code);
-            this.panel_CH2.Controls.Add(this.button3);
+            this.panel_CH2.Controls.Add(this.bt_code2clear);
             this.panel_CH2.Controls.Add(this.label_CH2_CodeLeng);
             this.panel_CH2.Controls.Add(this.tb_CH2codeLeng);
             this.panel_CH2.Controls.Add(this.pb_CH2progressBar);
@@ -1570,7 +1570,7 @@ namespace SLC1_N
         private System.Windows.Forms.Label lb_CH1MES_OUTstatus;
         private System.Windows.Forms.Label label_CH1_Code;
         public Sunny.UI.UITextBox tb_CH1Code;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button bt_code1clear;
         private System.Windows.Forms.Label label_CH1_CodeLeng;
         public Sunny.UI.UITextBox tb_CH1codeLeng;
         private Sunny.UI.UIProcessBar pb_CH1progressBar;
@@ -1600,7 +1600,7 @@ namespace SLC1_N
         private System.Windows.Forms.Label lb_CH2MES_OUTstatus;
         private System.Windows.Forms.Label label_CH2_Code;
         public Sunny.UI.UITextBox tb_CH2Code;
-        private System.Windows.Forms.Button button3;
+        private System.Windows.Forms.Button bt_code2clear;
         private System.Windows.Forms.Label label_CH2_CodeLeng;
         public Sunny.UI.UITextBox tb_CH2codeLeng;
         private Sunny.UI.UIProcessBar pb_CH2progressBar;

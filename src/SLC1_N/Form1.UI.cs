@@ -885,14 +885,14 @@ namespace SLC1_N
             }
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void bt_code1clear_Click(object sender, EventArgs e)
         {
             this.tb_CH1Code.Text = "";
             ch1_oldcode = "";
             lb_CH1MES_INstatus.Text = "##";
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void bt_code2clear_Click(object sender, EventArgs e)
         {
             this.tb_CH2Code.Text = "";
             ch2_oldcode = "";

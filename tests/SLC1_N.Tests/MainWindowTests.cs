@@ -102,7 +102,7 @@ namespace SLC1_N.Tests
             {
                 station.Scanners[1].GetStream().Write(scan, 0, scan.Length);
                 Assert.True(Station.WaitFor(() => station.UI(() => form.tb_CH2Code.Text) == code, 5000));
-                station.UI(() => station.Field<Button>("button3").PerformClick());
+                station.UI(() => station.Field<Button>("bt_code2clear").PerformClick());
                 Assert.Equal("", station.UI(() => form.tb_CH2Code.Text));
                 Assert.Equal("##", station.UI(() => station.Field<Label>("lb_CH2MES_INstatus").Text));
                 // The same code is taken again after the clear.
@@ -114,7 +114,7 @@ namespace SLC1_N.Tests
                     form.tb_CH1Code.Text = "A";
                     form.tb_CH3Code.Text = "A";
                     form.tb_CH4Code.Text = "A";
-                    foreach (string button in new[] { "button2", "button3", "bt_code3clear", "bt_code4clear" })
+                    foreach (string button in new[] { "bt_code1clear", "bt_code2clear", "bt_code3clear", "bt_code4clear" })
                         station.Field<Button>(button).PerformClick();
                 });
                 Assert.Equal(new[] { "", "", "", "" }, station.UI(() => new[] { form.tb_CH1Code.Text, form.tb_CH2Code.Text, form.tb_CH3Code.Text, form.tb_CH4Code.Text }));
